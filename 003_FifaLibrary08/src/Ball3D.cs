@@ -1,7 +1,6 @@
 using System.IO;
 using System.Globalization;
 using System.Windows.Forms;
-using FifaLibrary;
 
 namespace FifaLibrary08
 {

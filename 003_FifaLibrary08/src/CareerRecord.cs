@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using DBAlgorithms;
 
 namespace FifaLibrary08 {
 	public class CareerRecord : Record 

@@ -43,6 +43,7 @@ namespace FifaLibrary08
         Central_Striker = 30,
         Left_Striker = 31,
         Substitute = 32,
-        Tribune = 33
+        Tribune = 33,
+        Bench = 33
     };
 }

@@ -160,7 +160,7 @@ namespace FifaLibrary08
         /// Shrinking drops records from the end. Growing fills the new slots with empty records for
         /// this descriptor.
         /// </summary>
-        public Record[] ResizeRecords(Int32 nRecords)
+        public virtual Record[] ResizeRecords(Int32 nRecords)
         {
             Array.Resize<Record>(ref m_Records, nRecords);
             if (nRecords > m_NRecords)

@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using FifaLibrary08;
+using Microsoft.Win32;
+
+namespace Tests
+{
+	/// <summary>
+	/// The sample game folder every test works on, written with the project's own writers: data\
+	/// with zdata_35.big (holding setplays.big with a few .FKS set plays) and fifa.fat, a launch
+	/// folder for the programs, and the registry's Install Dir pointing at it.
+	/// </summary>
+	public class GameFolder
+	{
+		public readonly string Root;
+		public readonly string Data;
+		public readonly string LaunchDir;
+
+		public GameFolder()
+		{
+			string top = Path.Combine(Path.GetTempPath(), "FifaTests", Guid.NewGuid().ToString("N"));
+			Root = Path.Combine(top, "FIFA 08");
+			Data = Path.Combine(Root, "data");
+			LaunchDir = Path.Combine(top, "launch");
+			Directory.CreateDirectory(Data);
+			Directory.CreateDirectory(LaunchDir);
+
+			string work = Path.Combine(top, "work");
+			Directory.CreateDirectory(work);
+			for (int i = 0; i < 3; i++)
+				File.WriteAllBytes(Path.Combine(work, "SCHEME" + i + ".FKS"), Fks(i, 100 + i * 10, -50 - i * 20));
+			string setplays = NewArchive(Path.Combine(work, "setplays.big"), Directory.GetFiles(work, "*.FKS"));
+			NewArchive(Path.Combine(Data, "zdata_35.big"), setplays);
+			new FatFile(Path.Combine(Data, "fifa.fat")).RegenerateAndSave();
+
+			Registry.LocalMachine.CreateSubKey(@"SOFTWARE\EA SPORTS\FIFA 08").SetValue("Install Dir", Root + "\\");
+			Environment.CurrentDirectory = LaunchDir;
+		}
+
+		/// <summary>
+		/// An archive made as the programs make a new one (a single 0x00 byte), then filled.
+		/// </summary>
+		public static string NewArchive(string path, params string[] files)
+		{
+			File.WriteAllBytes(path, new byte[] { 0 });
+			FifaBigFile big = new FifaBigFile(path);
+			foreach (string file in files)
+				big.ImportNewFile(file, false);
+			big.Save();
+			return path;
+		}
+
+		/// <summary>
+		/// A set play with one standing of one attacking player with one movement (120 bytes).
+		/// </summary>
+		public static byte[] Fks(int scheme, int ballX, int ballY)
+		{
+			MemoryStream s = new MemoryStream();
+			BinaryWriter w = new BinaryWriter(s);
+			w.Write(1); w.Write(scheme); w.Write(4);
+			w.Write((short)0); w.Write((short)(0x4000 + ballX)); w.Write((short)0); w.Write((short)(0x4000 + ballY));
+			w.Write(1);
+			w.Write(new byte[32]);
+			w.Write(6); w.Write(0);
+			w.Write((short)0); w.Write((short)100); w.Write((short)0); w.Write((short)0x4200); w.Write((short)0); w.Write((short)0x4300);
+			w.Write(1);
+			w.Write(0); w.Write(0); w.Write(0); w.Write(1); w.Write(0);
+			w.Write((short)0); w.Write((short)0x4100); w.Write((short)0); w.Write((short)0x4180);
+			w.Write(new byte[12]);
+			return s.ToArray();
+		}
+	}
+}
