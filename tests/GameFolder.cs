@@ -10,7 +10,7 @@ namespace Tests
 	/// with zdata_35.big (holding setplays.big with a few .FKS set plays) and fifa.fat, a launch
 	/// folder for the programs, and the registry's Install Dir pointing at it.
 	/// </summary>
-	public class GameFolder
+	public partial class GameFolder
 	{
 		public readonly string Root;
 		public readonly string Data;
@@ -31,11 +31,24 @@ namespace Tests
 				File.WriteAllBytes(Path.Combine(work, "SCHEME" + i + ".FKS"), Fks(i, 100 + i * 10, -50 - i * 20));
 			string setplays = NewArchive(Path.Combine(work, "setplays.big"), Directory.GetFiles(work, "*.FKS"));
 			NewArchive(Path.Combine(Data, "zdata_35.big"), setplays);
+			WriteDatabase();
+			WriteTextures();
 			new FatFile(Path.Combine(Data, "fifa.fat")).RegenerateAndSave();
 
 			Registry.LocalMachine.CreateSubKey(@"SOFTWARE\EA SPORTS\FIFA 08").SetValue("Install Dir", Root + "\\");
 			Environment.CurrentDirectory = LaunchDir;
 		}
+
+		/// <summary>
+		/// data\cmn\fifa.db and data\cmn\fe\eng.db (GameFolder.Database.cs).
+		/// </summary>
+		partial void WriteDatabase();
+
+		/// <summary>
+		/// Textures and models in the zdata and GUI archives, and the launch folder's Templates
+		/// (GameFolder.Textures.cs). The FAT is regenerated after it.
+		/// </summary>
+		partial void WriteTextures();
 
 		/// <summary>
 		/// An archive made as the programs make a new one (a single 0x00 byte), then filled.

@@ -89,18 +89,33 @@ namespace Tests
 		/// </summary>
 		public static string[] Answering(Action action, params DialogResult[] answers)
 		{
+			return Handling(action, Array.ConvertAll(answers, a => (Action<Form>)(f => f.DialogResult = a)));
+		}
+
+		/// <summary>
+		/// Runs the action while every modal window it opens is handed to the next handler (past the
+		/// last one, it is cancelled); returns the titles of the windows handled.
+		/// </summary>
+		public static string[] Handling(Action action, params Action<Form>[] handlers)
+		{
 			System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
-			int next = 0;
+			System.Collections.Generic.List<Form> handled = new System.Collections.Generic.List<Form>();
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			timer.Tick += delegate
 			{
+				handled.RemoveAll(h => h.IsDisposed || !h.Visible);
 				foreach (Form f in Application.OpenForms)
 				{
-					if (f.Modal && f.Visible)
+					if (f.Modal && f.Visible && !handled.Contains(f))
 					{
+						int next = seen.Count;
+						handled.Add(f);
 						seen.Add(f.Text);
-						f.DialogResult = next < answers.Length ? answers[next++] : DialogResult.Cancel;
+						if (next < handlers.Length)
+							handlers[next](f);
+						else
+							f.DialogResult = DialogResult.Cancel;
 						break;
 					}
 				}
@@ -109,6 +124,33 @@ namespace Tests
 			try { action(); }
 			finally { timer.Stop(); timer.Dispose(); }
 			return seen.ToArray();
+		}
+
+		/// <summary>
+		/// Answers Mono's file dialog with the given file names (quoted, space separated, for
+		/// several).
+		/// </summary>
+		public static Action<Form> Choose(string fileNames)
+		{
+			return dialog =>
+			{
+				Find<ComboBox>(dialog, c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileNames;
+				Find<Button>(dialog, b => b.Text == "Open" || b.Text == "Save").PerformClick();
+			};
+		}
+
+		public static T Find<T>(Control parent, Predicate<T> match) where T : Control
+		{
+			foreach (Control c in parent.Controls)
+			{
+				T t = c as T;
+				if (t != null && match(t))
+					return t;
+				t = Find(c, match);
+				if (t != null)
+					return t;
+			}
+			return null;
 		}
 	}
 }

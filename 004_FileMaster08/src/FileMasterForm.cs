@@ -129,6 +129,10 @@ namespace FileMaster08
             get { return (m_SavePathOption != 0); }
             set { m_SavePathOption = (value) ? 1 : 0; }
         }
+        public FifaBigFile CurrentBigFile
+        {
+            get { return m_CurrentBigFile; }
+        }
         public string CurrentFolder
         {
             get { return m_CurrentFolder; }
@@ -200,7 +204,7 @@ namespace FileMaster08
 
 		public void LoadEditors()
 		{
-			DataSet ds = new System.Data.DataSet();
+			System.Data.DataSet ds = new System.Data.DataSet();
 			string lDir = this.LaunchDir;
 			ds.ReadXmlSchema( lDir + @"\Editors.xsd");
 			ds.ReadXml( lDir + @"\Editors.xml");
@@ -1217,7 +1221,7 @@ namespace FileMaster08
 		{
 			string pathbigwatch = m_CurrentBigFile.PhysicalName;
 			// For an archive nested in another, the file on disk is the outer one, so fifa.fat is
-			// looked up beside that.
+			// looked up beside that, and Bh and fat describe that one.
 			if (m_CurrentBigFile.Archive != null)
 			{
 				pathbigwatch = m_CurrentBigFile.Archive.PhysicalName;
@@ -1229,11 +1233,11 @@ namespace FileMaster08
 			if (File.Exists(pathfatwatch))
 			{
 				// Do a new Bh
-				BhFile bhCReated = new BhFile(m_CurrentBigFile, true);
+				BhFile bhCReated = new BhFile(m_CurrentBigFile.Archive ?? m_CurrentBigFile, true);
 				bhCReated.Save();
 				// Edit fat at once, no save in the archived big!!
 				FatFile fatWatch = new FatFile(pathfatwatch);
-				fatWatch.UpdateBig(m_CurrentBigFile);
+				fatWatch.UpdateBig(m_CurrentBigFile.Archive ?? m_CurrentBigFile);
 				fatWatch.Save();
 			}
 		}
@@ -1494,6 +1498,12 @@ namespace FileMaster08
 			if (res == DialogResult.OK)
 			{
 				int idFound = frm.Goto;
+				if (m_CurrentBigFile != null && idFound >= 0 && idFound < listBig.Items.Count)
+				{
+					listBig.SelectedItems.Clear();
+					listBig.Items[idFound].Selected = true;
+					listBig.Items[idFound].EnsureVisible();
+				}
 			}
 			frm.Dispose();
 		}
@@ -1567,6 +1577,8 @@ namespace FileMaster08
 						frmO.Dispose();
 					}
 				}
+				else
+					overwrite = true;
 				if (cancel)
 				{
 					break;
@@ -1634,6 +1646,8 @@ namespace FileMaster08
 							frmO.Dispose();
 						}
 					}
+					else
+						overwrite = true;
 					if (cancel)
 					{
 						break;
@@ -2100,7 +2114,7 @@ namespace FileMaster08
 
 		private void menuHelpFile_Click(object sender, System.EventArgs e)
 		{
-			Help.ShowHelp( this, "FileMaster08.htm");			
+			Help.ShowHelp( this, m_LaunchDir + @"\FileMaster08.htm");			
 		}
 
 		private void menuCut_Click(object sender, System.EventArgs e)
