@@ -64,6 +64,34 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// An .fsh (layout in Fsh.cs) of square images of the given side, one plain colour each.
+		/// </summary>
+		public static byte[] Fsh(int side, params System.Drawing.Color[] colors)
+		{
+			int image = 12 + side * side * 4;
+			MemoryStream s = new MemoryStream();
+			BinaryWriter w = new BinaryWriter(s);
+			w.Write(System.Text.Encoding.ASCII.GetBytes("SHPI"));
+			w.Write(16 + colors.Length * (8 + image));
+			w.Write(colors.Length);
+			w.Write(0);
+			for (int i = 0; i < colors.Length; i++)
+			{
+				w.Write(System.Text.Encoding.ASCII.GetBytes("img" + i));
+				w.Write(16 + colors.Length * 8 + i * image);
+			}
+			foreach (System.Drawing.Color c in colors)
+			{
+				w.Write(0x7D); w.Write(side); w.Write(side);
+				for (int p = 0; p < side * side; p++)
+				{
+					w.Write(c.B); w.Write(c.G); w.Write(c.R); w.Write(c.A);
+				}
+			}
+			return s.ToArray();
+		}
+
+		/// <summary>
 		/// A set play with one standing of one attacking player with one movement (120 bytes).
 		/// </summary>
 		public static byte[] Fks(int scheme, int ballX, int ballY)
