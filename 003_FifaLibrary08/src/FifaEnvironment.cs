@@ -1296,9 +1296,8 @@ namespace FifaLibrary08
                         Fsh fsh = new Fsh(fshPath);
                         if (fsh == null)
                                 return false;
-                        // The import path is fixed to the stadiums folder, whatever importPath is
-                        // passed. The import result is not checked.
-                        ImportFshIntoGui(templateFileName, newId, fsh, "data/gui/assets/stadiums/");
+                        // The import result is not checked.
+                        ImportFshIntoGui(templateFileName, newId, fsh, importPath);
                         File.Delete(fshPath);
                         return true;
                 }//CloneIntoGui
