@@ -687,6 +687,11 @@ namespace CreationMaster08
 				return;
 			}
 
+			// The lists are refilled from the kits of the database now open.
+			m_TrainingKitList.Clear();
+			m_RefereeKitList.Clear();
+			m_GoalieKitList.Clear();
+
 			// Kits are sorted by m_kittype: 6 goes to the training list, 5 to the referee list,
 			// and 2 to the goalkeeper list. Any other type is ignored.
 			foreach (Kit kit in FifaEnvironment.Kits)

@@ -216,7 +216,7 @@ namespace CreationMaster08
 		//
 		private bool FshExportHalfCrowd(object sender)
 		{
-			string name = Crowd.CrowdFileName(Crowd.ECrowdQuantity.HALF,
+			string name = Crowd.CrowdFileName(Crowd.ECrowdQuantity.Medium,
 				0, m_CurrentStadium.m_seatcolor);
 			return FifaEnvironment.AskAndExportFromZdata(name);
 		}
@@ -225,21 +225,21 @@ namespace CreationMaster08
 		{
 			// Crowd images are keyed only by quantity and seat colour, with no stadium argument,
 			// so this import changes them for every stadium using the same m_seatcolor.
-			Crowd.SetMultipleCrowd(Crowd.ECrowdQuantity.HALF,
+			Crowd.SetMultipleCrowd(Crowd.ECrowdQuantity.Medium,
                 m_CurrentStadium.m_seatcolor, fsh);
 			return true;
 		}
 		//
 		private bool FshExportFullCrowd(object sender)
 		{
-			string name = Crowd.CrowdFileName(Crowd.ECrowdQuantity.FULL,
+			string name = Crowd.CrowdFileName(Crowd.ECrowdQuantity.Full,
 				0, m_CurrentStadium.m_seatcolor);
 			return FifaEnvironment.AskAndExportFromZdata(name);
 		}
         //
         private bool FshSaveFullCrowd(object sender, Fsh fsh)
 		{
-			Crowd.SetMultipleCrowd(Crowd.ECrowdQuantity.FULL,
+			Crowd.SetMultipleCrowd(Crowd.ECrowdQuantity.Full,
                                    m_CurrentStadium.m_seatcolor, fsh);
 			return true;
 		}
@@ -410,6 +410,9 @@ namespace CreationMaster08
             checkShadowLeft.Checked = m_CurrentStadium.m_shadowleft;
             checkShadowRight.Checked = m_CurrentStadium.m_shadowright;
 			domainLocalization.SelectedIndex = m_CurrentStadium.m_localizationcode;
+            // The handler shows the net, but only when the number changes.
+            if (numericNet.Value == m_CurrentStadium.m_netcolor)
+                numericNet_ValueChanged(null, null);
             numericNet.Value = (decimal)m_CurrentStadium.m_netcolor;
 			domainMowingPattern.SelectedIndex = m_CurrentStadium.m_mowpattern;
 			domainPitchCondition.SelectedIndex = m_CurrentStadium.m_stadiumcondition;
@@ -679,9 +682,9 @@ namespace CreationMaster08
 
 			Refresh();
 
-			multiViewer2DHalfCrowd.Fsh = Crowd.GetCrowdExample(Crowd.ECrowdQuantity.HALF,
+			multiViewer2DHalfCrowd.Fsh = Crowd.GetCrowdExample(Crowd.ECrowdQuantity.Medium,
 				m_CurrentStadium.m_seatcolor);
-			multiViewer2DFullCrowd.Fsh = Crowd.GetCrowdExample(Crowd.ECrowdQuantity.FULL,
+			multiViewer2DFullCrowd.Fsh = Crowd.GetCrowdExample(Crowd.ECrowdQuantity.Full,
 				m_CurrentStadium.m_seatcolor);
 		}
 		//

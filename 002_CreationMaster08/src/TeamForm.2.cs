@@ -229,6 +229,7 @@ namespace CreationMaster08
 
 		private void CleanRosterTeamPlayer()
 		{
+			this.m_CurrentTeamPlayer = null;
 			this.labelRosterName.Text = string.Empty;
 			this.comboRosterNumber.Items.Clear();
 			this.comboRosterNumber.Text = string.Empty;
@@ -245,7 +246,7 @@ namespace CreationMaster08
 			// whatever list or column was sorted before.
 			this.m_SortOrder = (m_SortOrder == SortOrder.Ascending) ? SortOrder.Descending : SortOrder.Ascending;
 
-			lv.ListViewItemSorter = new ListViewItemComparer(e.Column, m_SortOrder);
+			lv.ListViewItemSorter = new SoundMaster.ListViewItemComparer(e.Column, m_SortOrder);
 		}
 
 		private void listViewTeamPlayers_DoubleClick(object sender, System.EventArgs e)

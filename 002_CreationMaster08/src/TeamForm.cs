@@ -106,6 +106,9 @@ namespace CreationMaster08 {
         private FifaLibrary08.Team CloneTeam(object sender, object obj) {
             FifaLibrary08.Team team = (FifaLibrary08.Team)obj;
             FifaLibrary08.Team newteam = (FifaLibrary08.Team)FifaLibrary08.FifaEnvironment.Teams.CloneId(team);
+            // The copy would share the original's kit list and roster: it gets its own, empty.
+            newteam.m_KitList = new FifaLibrary08.KitList();
+            newteam.m_Roster = new FifaLibrary08.Roster(32);
             return newteam;
         }
         /// <summary>
