@@ -1077,7 +1077,7 @@ namespace ArmBandMaster08
 
 			// Edits made here are written into zdata automatically. Uninstalling the patch sets
 			// this flag again before it imports.
-			FifaEnvironment.UserOptions.m_AutoZdata = true;
+			FifaEnvironment.UserOptions.m_SaveZdata = true;
 
 			// initialize pickUpControl with callback function
 			pickUpControl.SelectObject = new PickUpControl.PickUpCallback(SelectTeam);
@@ -1238,14 +1238,15 @@ namespace ArmBandMaster08
 			if(!FifaEnvironment.OpenGui())
 				return;
 
-			EFifaObjects efiFilter = EFifaObjects.Collar;
-			efiFilter |= EFifaObjects.Kit;
-			efiFilter |= EFifaObjects.Shorts;
-			efiFilter |= EFifaObjects.Number;
-			efiFilter |= EFifaObjects.Armband;
-			efiFilter |= EFifaObjects.Color;
-			efiFilter |= EFifaObjects.Team;
-			efiFilter |= EFifaObjects.Player;
+			EFifaObjects efiFilter = EFifaObjects.FifaKit;
+			efiFilter |= EFifaObjects.FifaShortsFont;
+			efiFilter |= EFifaObjects.FifaJerseyFont;
+			efiFilter |= EFifaObjects.FifaColor;
+			efiFilter |= EFifaObjects.FifaTeam;
+			efiFilter |= EFifaObjects.FifaPlayer;
+			efiFilter |= EFifaObjects.FifaCountry;
+			efiFilter |= EFifaObjects.FifaLeague;
+			efiFilter |= EFifaObjects.FifaReward;
 
 			statusBar.Text = "Loading";
 			this.Refresh();
@@ -1634,7 +1635,8 @@ namespace ArmBandMaster08
 			{
 				// read the default armband
 				fileName = FifaEnvironment.LaunchDir + @"\Armbands\Default.png";
-				currentArmbandBitmap = new Bitmap(fileName);
+				using(System.IO.Stream stream = System.IO.File.OpenRead(fileName))
+					currentArmbandBitmap = new Bitmap(Image.FromStream(stream));
 				FifaEnvironment.UserMessages.ShowMessage(20000, "A current armband is not available. The default armband will be used.");
 			}
 			else
@@ -1712,7 +1714,7 @@ namespace ArmBandMaster08
 
 		private void menuUninstallArmBand_Click(object sender, EventArgs e)
 		{
-			FifaEnvironment.UserOptions.m_AutoZdata = true;
+			FifaEnvironment.UserOptions.m_SaveZdata = true;
 
 			statusBar.Text = "Importing original .o files";
 			this.Refresh();
@@ -1846,9 +1848,9 @@ namespace ArmBandMaster08
 
 			if(checkHomeKit.Checked && !alreadyChecked)
 			{
-				m_CurrentKit = new Kit(m_CurrentTeam.Id, 0);
-				m_CurrentKitList.InsertId(m_CurrentKit);
-				FifaEnvironment.Kits.InsertId(m_CurrentKit);
+				Kit kit = new Kit(m_CurrentTeam.Id, 0);
+				m_CurrentKitList.InsertId(kit);
+				FifaEnvironment.Kits.InsertId(kit);
 				return;
 			}
 		}
@@ -1860,9 +1862,9 @@ namespace ArmBandMaster08
 
 			if(checkAwayKit.Checked && !alreadyChecked)
 			{
-				m_CurrentKit = new Kit(m_CurrentTeam.Id, 1);
-				m_CurrentKitList.InsertId(m_CurrentKit);
-				FifaEnvironment.Kits.InsertId(m_CurrentKit);
+				Kit kit = new Kit(m_CurrentTeam.Id, 1);
+				m_CurrentKitList.InsertId(kit);
+				FifaEnvironment.Kits.InsertId(kit);
 				return;
 			}
 		}
@@ -1874,17 +1876,18 @@ namespace ArmBandMaster08
 
 			if(checkGkKit.Checked && !alreadyChecked)
 			{
-				m_CurrentKit = new Kit(m_CurrentTeam.Id, 2);
-				m_CurrentKitList.InsertId(m_CurrentKit);
-				FifaEnvironment.Kits.InsertId(m_CurrentKit);
+				Kit kit = new Kit(m_CurrentTeam.Id, 2);
+				m_CurrentKitList.InsertId(kit);
+				FifaEnvironment.Kits.InsertId(kit);
 				return;
 			}
 
 			// Only the goalkeeper and third kits can be removed by unticking.
 			if(!checkGkKit.Checked && alreadyChecked)
 			{
-				m_CurrentKitList.RemoveId(m_CurrentKit);
-				FifaEnvironment.Kits.RemoveId(m_CurrentKit);
+				Kit kit = m_CurrentKitList.GetKit(m_CurrentTeam.Id, 2);
+				m_CurrentKitList.RemoveId(kit);
+				FifaEnvironment.Kits.RemoveId(kit);
 			}
 		}
 
@@ -1895,9 +1898,9 @@ namespace ArmBandMaster08
 
 			if(checkThirdKit.Checked && !alreadyChecked)
 			{
-				m_CurrentKit = new Kit(m_CurrentTeam.Id, 3);
-				m_CurrentKitList.InsertId(m_CurrentKit);
-				FifaEnvironment.Kits.InsertId(m_CurrentKit);
+				Kit kit = new Kit(m_CurrentTeam.Id, 3);
+				m_CurrentKitList.InsertId(kit);
+				FifaEnvironment.Kits.InsertId(kit);
 
 				// A third kit is also added to or removed from the rewards data.
 				FifaEnvironment.Rewards.Add3rdKit(m_CurrentTeam.Id);
@@ -1907,8 +1910,9 @@ namespace ArmBandMaster08
 
 			if(!checkThirdKit.Checked && alreadyChecked)
 			{
-				m_CurrentKitList.RemoveId(m_CurrentKit);
-				FifaEnvironment.Kits.RemoveId(m_CurrentKit);
+				Kit kit = m_CurrentKitList.GetKit(m_CurrentTeam.Id, 3);
+				m_CurrentKitList.RemoveId(kit);
+				FifaEnvironment.Kits.RemoveId(kit);
 
 				FifaEnvironment.Rewards.Remove3rdKit(m_CurrentTeam.Id);
 			}
@@ -2135,18 +2139,19 @@ namespace ArmBandMaster08
 		}
 
 		/// <summary>
-		/// The kit lists are written into the database tables before the main database file is
-		/// saved.
+		/// The kit and reward lists are written into the database tables before the main database
+		/// file is saved; the gui archives hold the imported mini kits.
 		/// </summary>
 		private void SaveFiles()
 		{
 			statusBar.Text = "Saving lists";
 			this.Refresh();
-			FifaEnvironment.SaveLists(EFifaObjects.Kit);
+			FifaEnvironment.SaveLists(EFifaObjects.FifaKit | EFifaObjects.FifaReward);
 
 			statusBar.Text = "Saving main database";
 			this.Refresh();
 			FifaEnvironment.SaveFifaDb();
+			FifaEnvironment.SaveGui();
 		}
 
 		private void menuClose_Click(object sender, EventArgs e)
@@ -2200,13 +2205,15 @@ namespace ArmBandMaster08
 
 			Cursor.Current = Cursors.WaitCursor;
 
-			// save textures
-			viewer2DKitTexture.Picture.Save(FifaEnvironment.TempFolder + @"\texture.png", System.Drawing.Imaging.ImageFormat.Png);
+			// save textures (through streams: GDI+ takes a file name as it is, backslashes and all)
+			using(System.IO.Stream stream = System.IO.File.Create(FifaEnvironment.TempFolder + @"\texture.png"))
+				viewer2DKitTexture.Picture.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
 
 			if(viewer2DArmBand.Picture != null)
 			{
 				checkArmband.Visible = true;
-				viewer2DArmBand.Picture.Save(FifaEnvironment.TempFolder + @"\armband.png", System.Drawing.Imaging.ImageFormat.Png);
+				using(System.IO.Stream stream = System.IO.File.Create(FifaEnvironment.TempFolder + @"\armband.png"))
+					viewer2DArmBand.Picture.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
 			}
 			else
 				checkArmband.Visible = false;
@@ -2218,7 +2225,7 @@ namespace ArmBandMaster08
 			if(checkLongSleeve.Checked)
 				fn += "L";
 
-			if(checkArmband.Checked)
+			if(checkArmband.Checked && viewer2DArmBand.Picture != null)
 				fn += "A";
 			
 			fn += ".x";
