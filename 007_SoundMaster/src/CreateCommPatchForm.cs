@@ -83,7 +83,7 @@ namespace SoundMaster
             switch (comboShow.SelectedIndex)
             {
                 case 0:
-                    m_TargetType = ETargetType.Any;
+                    m_TargetType = ETargetType.Undefined;
                     comboFilter.Items.Clear();
                     comboFilter.Items.Add("All");
                     comboFilter.Items.Add("Country");
@@ -196,7 +196,7 @@ namespace SoundMaster
             {
 
                 // Entries with no target object are dropped by every filter except All.
-                if (m_TargetType == ETargetType.Any || obj.TargetType == m_TargetType)
+                if (m_TargetType == ETargetType.Undefined || obj.TargetType == m_TargetType)
                 {
 
                     if (m_FilterType != null)

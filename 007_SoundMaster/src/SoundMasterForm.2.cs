@@ -6,8 +6,8 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 
-using FifaLibrary;
-using FifaControls;
+using FifaLibrary08;
+using FifaControls08;
 using ICSharpCode.SharpZipLib.Zip;
 using Microsoft.DirectX.AudioVideoPlayback;
 using System.Diagnostics;

@@ -101,11 +101,13 @@ namespace SoundMaster
 		{
 			statusBar.Text = "Opening database ...";
 			FifaEnvironment.OpenFifaDb();
-			EFifaObjects objects = EFifaObjects.Teams |
-								   EFifaObjects.Stadiums |
-								   EFifaObjects.Leagues | 
-								   EFifaObjects.Players |
-                                   EFifaObjects.Coaches;
+			// Countries are loaded for the Country filter of the commentary targets.
+			EFifaObjects objects = EFifaObjects.FifaTeam |
+								   EFifaObjects.FifaStadium |
+								   EFifaObjects.FifaLeague | 
+								   EFifaObjects.FifaPlayer |
+                                   EFifaObjects.FifaManager |
+								   EFifaObjects.FifaCountry;
 			FifaEnvironment.LoadLists(objects); 
 			return true;
 		}
@@ -494,6 +496,11 @@ namespace SoundMaster
 			m_DatBig.Sort();
 			m_DatBig.Save();
 			OpenCommentaryBig();
+			// The headers and the listed samples are bound to the reopened archives, so that later
+			// edits reach the files saved next time.
+			foreach (CommentaryHeader h in m_CommentaryHeaders)
+				h.theFifaFile = m_HdrBig.GetArchivedFile(h.HdrFileName);
+			listSpeech_SelectedIndexChanged(listSpeech, null);
 			statusBar.Text = "Ready";
 		}
 	
@@ -1105,15 +1112,14 @@ namespace SoundMaster
             processSX.StartInfo.RedirectStandardOutput = false;
             processSX.Start();
             processSX.WaitForExit();
-            // The result path is built whether or not the converter produced a file, so callers
-            // get a path that may not exist. Callers only test it for null, which happens when the
-            // input wave is missing.
+            // Callers only test the result for null: the input wave is missing or the converter
+            // produced no stream (e.g. from a file it cannot read).
             asfName = m_LaunchDir + "\\" + asfName;
             wavName = m_LaunchDir + "\\" + wavName;
             // This deletes the local wave even when fullWavName was that very file, so a wave
             // already in m_LaunchDir is consumed by the conversion.
             File.Delete(localWav);
-            return asfName;
+            return File.Exists(asfName) ? asfName : null;
         }
 
 

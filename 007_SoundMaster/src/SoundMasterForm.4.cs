@@ -567,11 +567,13 @@ namespace SoundMaster
 				return false;
 			}
 		
+			m_CommentaryHeaders.Add(currCopy);
+
+			// Under Mono, adding to the sorted list raises selection changes that reset
+			// m_CommentaryHeader, so the copy becomes current once it is listed.
+			listSpeech.Items.Add(currCopy);
+
 			m_CommentaryHeader = currCopy;
-
-			m_CommentaryHeaders.Add(m_CommentaryHeader);
-
-			listSpeech.Items.Add(m_CommentaryHeader);
 
 			listSpeech.SelectedItem = m_CommentaryHeader;
 			listSpeech.TopIndex = listSpeech.Items.IndexOf(listSpeech.SelectedItem);
@@ -711,6 +713,10 @@ namespace SoundMaster
 			EnableMenus(true);
 			EnablePanels(true, m_CurrentEditing);
 
+			// OpenDb loaded new team, player and league objects: clearing the type makes the
+			// first reference shown refill the combos from them.
+			m_ChantHeader = null;
+			comboChantType.SelectedIndex = -1;
 			m_ChantHeaders = new ChantHeaders(m_ChantsBin);
 			// Takes the first header as current, so the chants file must hold at least one header.
 			m_ChantHeader = (ChantHeader) m_ChantHeaders[0];
@@ -1276,19 +1282,21 @@ namespace SoundMaster
 
 		private void textSongInfo1_TextChanged(object sender, System.EventArgs e)
 		{
-			// m_SongHeader must be set, so these handlers depend on a song having been selected
-			// first.
-			m_SongHeader.Info1 = textSongInfo1.Text;
+			// An empty slot has no header; its boxes are only cleared.
+			if (m_SongHeader != null)
+				m_SongHeader.Info1 = textSongInfo1.Text;
 		}
 
 		private void textSongInfo2_TextChanged(object sender, System.EventArgs e)
 		{
-			m_SongHeader.Info2 = textSongInfo2.Text;
+			if (m_SongHeader != null)
+				m_SongHeader.Info2 = textSongInfo2.Text;
 		}
 
 		private void textSongInfo3_TextChanged(object sender, System.EventArgs e)
 		{
-			m_SongHeader.Info3 = textSongInfo3.Text;
+			if (m_SongHeader != null)
+				m_SongHeader.Info3 = textSongInfo3.Text;
 		}
 
 		private void menuImportChantsAsf_Click(object sender, System.EventArgs e)

@@ -151,7 +151,7 @@ namespace SoundMaster
     {
       // Try Opening the correct file for the user's language:
       CultureInfo currentCult = CultureInfo.CurrentUICulture;
-      string lang = currentCult.Name.Substring(0, 2);
+      string lang = currentCult.TwoLetterISOLanguageName;
       string helpFile = m_LaunchDir + "\\" + lang;
       if (Directory.Exists(helpFile))
       {
@@ -187,7 +187,7 @@ namespace SoundMaster
         return false;
       }
       
-      ICSharpCode.SharpZipLib.Checksums.Crc32 crc = new ICSharpCode.SharpZipLib.Checksums.Crc32();
+      ICSharpCode.SharpZipLib.Checksum.Crc32 crc = new ICSharpCode.SharpZipLib.Checksum.Crc32();
       // The whole stream is buffered in memory so its CRC and size can be set on the entry before
       // any bytes are written; this reads from the stream's current position, so callers should
       // pass it rewound to the start.
@@ -537,7 +537,7 @@ namespace SoundMaster
       switch (comboShow.SelectedIndex)
       {
         case 0: //All
-          m_TargetType = ETargetType.None;
+          m_TargetType = ETargetType.Undefined;
           comboFilter.Items.Clear();
           comboFilter.Items.Add("All");
           comboFilter.Items.Add("Country");
@@ -665,8 +665,8 @@ namespace SoundMaster
       
       foreach (CommentaryHeader item in (ArrayList)m_CommentaryHeaders)
       {
-        // With the type set to None, speech for every kind of target passes this check.
-        if (m_TargetType != ETargetType.None && item.TargetType != m_TargetType)
+        // With the type set to Undefined, speech for every kind of target passes this check.
+        if (m_TargetType != ETargetType.Undefined && item.TargetType != m_TargetType)
           continue;
 
         bool accepted = true;
