@@ -16,6 +16,25 @@ namespace Tests
 		public readonly string Data;
 		public readonly string LaunchDir;
 
+		/// <summary>
+		/// Game folders that earlier runs left (an hour old or more) are removed.
+		/// </summary>
+		static GameFolder()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "FifaTests");
+			if (!Directory.Exists(folder))
+				return;
+			foreach (string old in Directory.GetDirectories(folder))
+			{
+				try
+				{
+					if (Directory.GetCreationTimeUtc(old) < DateTime.UtcNow.AddHours(-1))
+						Directory.Delete(old, true);
+				}
+				catch (IOException) { }
+			}
+		}
+
 		public GameFolder()
 		{
 			string top = Path.Combine(Path.GetTempPath(), "FifaTests", Guid.NewGuid().ToString("N"));
