@@ -136,6 +136,9 @@ namespace FifaLibrary08 {
 			m_morale = 50;
 		}
 
+		public CareerPlayer(int id) : base(id) {
+		}
+
 		/// <summary>
 		/// The layout must match FillFromPlayerGrowthXp. Level-up xp is at 0, so each attribute
 		/// sits one slot after its delta index, e.g. acceleration xp 1 against delta 0.

@@ -16,8 +16,8 @@ namespace FifaLibrary08 {
 
 		/// <summary>
 		/// The players table must load first. Every later Fill looks players up by Id, and records
-		/// with no matching player are skipped. Delta, xp and season fields keep their constructor
-		/// values here.
+		/// with no matching player are skipped. Players without growth records keep the constructor
+		/// values of their delta, xp and season fields.
 		/// </summary>
 		public void Load(CareerFile careerFile) {
 			int minId = 50000;
@@ -36,6 +36,10 @@ namespace FifaLibrary08 {
 
 			t = careerFile.CareerTables[CTI.career_extra_user_team_info];
 			FillFromExtraUserTeamInfo(t);
+
+			FillFromPlayersGrownAttributes(careerFile.CareerTables[CTI.career_players_grown_attributes]);
+			FillFromPlayerGrowthXp(careerFile.CareerTables[CTI.career_player_growth_xp]);
+			FillFromOverallHistory(careerFile.CareerTables[CTI.career_overall_history]);
 		}
 
 		/// <summary>

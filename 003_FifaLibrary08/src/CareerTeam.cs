@@ -227,10 +227,8 @@ namespace FifaLibrary08
 
             int j = 0;
             {
-                // Existing international_ids rows are kept and one row is appended per team with a
-                // nationality. For example, 10 existing rows and 3 national teams give 13 rows,
-                // with the new ones at 10 to 12.
-                int k = internationalIdsTable.NRecords;
+                // international_ids is rewritten with one row per team with a nationality.
+                int k = 0;
                 internationalIdsTable.ResizeRecords(k + nInternationalIds);
                 int l = k;
                 bool hiddenCareerTeamWritten = false;

@@ -816,6 +816,8 @@ namespace FifaLibrary08
                         if (!File.Exists(srcPath))
                                 return false;
                         string destPath = path + destFileName;
+                        // A file already there under the new name (a 3D preview's copy) is replaced.
+                        File.Delete(destPath);
                         File.Move(srcPath, destPath);
                         if (!ImportFileIntoZdata(destPath, true, true))
                                 return false;
@@ -1965,6 +1967,8 @@ namespace FifaLibrary08
                                 {
                                         s_CareerPlayerList = new CareerPlayerList(m_CareerFile);
                                         s_PlayerList = s_CareerPlayerList;
+                                        if (s_ShoesList != null)
+                                                s_PlayerList.LinkShoes(s_ShoesList);
                                 }
                                 // The guard checks s_TeamList, but the body uses s_CareerTeamList.
                                 // A team list left over from a non-career load with no FifaTeam

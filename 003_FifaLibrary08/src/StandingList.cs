@@ -297,6 +297,10 @@ namespace FifaLibrary08
 				Standing temp0 = m_LeagueStanding[i] ;
 				m_LeagueStanding[i] = m_LeagueStanding[i+1] ;
 				m_LeagueStanding[i+1] = temp0 ;
+
+				int swap = m_LeagueStanding[i].m_num_wins ;
+				m_LeagueStanding[i].m_num_wins = m_LeagueStanding[i+1].m_num_wins ;
+				m_LeagueStanding[i+1].m_num_wins = swap ;
 			}
 		}
 	}
