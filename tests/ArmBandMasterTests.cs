@@ -41,10 +41,10 @@ namespace Tests
 
 			m_Work = Path.Combine(m_Game.Root, "..", "armband");
 			Directory.CreateDirectory(m_Work);
-			List<string> files = Kits.Select(k => Fsh("t75__0_0_" + k + ".fsh", k / 10 == 2 ? 1 : 2)).ToList();
+			List<string> files = Kits.Select(k => GameFolder.FshFile(m_Work, "t75__0_0_" + k + ".fsh", k / 10 == 2 ? 1 : 2)).ToList();
 			foreach (string font in new[] { "t80__", "t81__" })
 				for (int id = 1; id <= 2; id++)
-					files.Add(Fsh(font + id + ".fsh", 1));
+					files.Add(GameFolder.FshFile(m_Work, font + id + ".fsh", 1));
 			GameFolder.NewArchive(Path.Combine(m_Game.Data, "zdata_45.big"), files.ToArray());
 			new FatFile(Path.Combine(m_Game.Data, "fifa.fat")).RegenerateAndSave();
 			// Messages are switched on and off for the whole process; these tests answer them.
@@ -64,30 +64,6 @@ namespace Tests
 			ArmBandForm form = new ArmBandForm();
 			form.Show();
 			return form;
-		}
-
-		/// <summary>An .fsh of 8x8 images in the sample colours of its name, in the work folder.</summary>
-		private string Fsh(string name, int images)
-		{
-			string path = Path.Combine(m_Work, name);
-			File.WriteAllBytes(path, GameFolder.Fsh(8, Enumerable.Range(0, images).Select(i => GameFolder.Colour(name, i)).ToArray()));
-			return path;
-		}
-
-		/// <summary>An image of one colour in a white frame (the viewers key out the corner's colour).</summary>
-		private string Png(string name, Color color, int width = 16, int height = 16)
-		{
-			string path = Path.Combine(m_Work, name);
-			using (Bitmap bitmap = new Bitmap(width, height))
-			{
-				using (Graphics g = Graphics.FromImage(bitmap))
-				{
-					g.Clear(Color.White);
-					g.FillRectangle(new SolidBrush(color), 2, 2, width - 4, height - 4);
-				}
-				bitmap.Save(path, ImageFormat.Png);
-			}
-			return path;
 		}
 
 		private T Get<T>(string field)
@@ -211,7 +187,7 @@ namespace Tests
 			Viewer2D kit = Get<Viewer2D>("viewer2DKitTexture"), armband = Get<Viewer2D>("viewer2DArmBand");
 			Assert.Equal(GameFolder.Colour("t75__0_0_10.fsh", 1), Pixel(armband.Picture));
 
-			Quiet(() => Ui.Call(kit, "ImportImage", Png("kit.png", Color.Red)));
+			Quiet(() => Ui.Call(kit, "ImportImage", GameFolder.Png(m_Work, "kit.png", Color.Red)));
 			Assert.Equal(Plain(Color.Red), Texture(10, 0));
 			Assert.Equal(GameFolder.Colour("t75__0_0_10.fsh", 1), Texture(10, 1));
 
@@ -242,7 +218,7 @@ namespace Tests
 			Viewer2D mini = Get<Viewer2D>("viewer2DMiniKit");
 			Assert.Equal(GameFolder.Colour("j00010.fsh"), Pixel(mini.Picture));
 
-			Quiet(() => Ui.Call(mini, "ImportImage", Png("mini.png", Color.Yellow, 64, 64)));
+			Quiet(() => Ui.Call(mini, "ImportImage", GameFolder.Png(m_Work, "mini.png", Color.Yellow, 64, 64)));
 			Assert.Equal(Plain(Color.Yellow), Pixel(Current.GetMiniKit()));
 			Assert.Single(Ui.Answering(() => Ui.Call(mini, "ExportFsh"), DialogResult.OK));
 			Assert.Equal(Plain(Color.Yellow), Pixel(new Fsh(Path.Combine(FifaEnvironment.ExportFolder, "j00010.fsh")).GetBitmap(0)));
@@ -270,7 +246,7 @@ namespace Tests
 			Quiet(() => Get<NumericUpDown>("numericJerseyNumberColorId").Value = 2);
 			Assert.Equal(2, Current.m_jerseynumbercolorid);
 			Assert.Equal(GameFolder.Colour("t81__2.fsh"), Pixel(jersey.Picture));
-			Quiet(() => Ui.Call(jersey, "ImportImage", Png("numbers.png", Color.Orange)));
+			Quiet(() => Ui.Call(jersey, "ImportImage", GameFolder.Png(m_Work, "numbers.png", Color.Orange)));
 			Assert.Equal(Plain(Color.Orange), Pixel(JerseyFont.GetJerseyFont(2)));
 
 			Quiet(() => Get<NumericUpDown>("numericShortsNumberColorId").Value = 2);
@@ -391,7 +367,7 @@ namespace Tests
 			Pick(2);
 			Quiet(() => Get<CheckBox>("checkThirdKit").Checked = true);
 			Quiet(() => Get<NumericUpDown>("numericCollar").Value = 6);
-			Quiet(() => Ui.Call(Get<Viewer2D>("viewer2DMiniKit"), "ImportImage", Png("mini.png", Color.Teal, 128, 128)));
+			Quiet(() => Ui.Call(Get<Viewer2D>("viewer2DMiniKit"), "ImportImage", GameFolder.Png(m_Work, "mini.png", Color.Teal, 128, 128)));
 			Quiet(() => Ui.Click(m_Form, "menuSave_Click"));
 
 			m_Form.Dispose();

@@ -37,18 +37,6 @@ namespace Tests
 			return control;
 		}
 
-		private string Png(string name, Color color)
-		{
-			string path = Path.Combine(m_Folder, name);
-			using (Bitmap bitmap = new Bitmap(4, 4))
-			{
-				using (Graphics g = Graphics.FromImage(bitmap))
-					g.Clear(color);
-				bitmap.Save(path, ImageFormat.Png);
-			}
-			return path;
-		}
-
 		private static void Press(Control parent, string text)
 		{
 			Ui.Find<Button>(parent, b => b.Text == text).PerformClick();
@@ -93,12 +81,12 @@ namespace Tests
 		public void AnImportedImageStaysOnlyWhenTheFormAcceptsIt()
 		{
 			Viewer2D viewer = Host(new Viewer2D());
-			Bitmap first = new Bitmap(Png("first.png", Color.Red));
+			Bitmap first = new Bitmap(GameFolder.Png(m_Folder, "first.png", Color.Red));
 			viewer.Picture = first;
 			bool accept = false;
 			viewer.ImageImport = (s, b) => accept;
 			viewer.CurrentFolder = m_Folder;
-			string blue = Png("blue.png", Color.Blue);
+			string blue = GameFolder.Png(m_Folder, "blue.png", Color.Blue);
 
 			Ui.Handling(() => viewer.buttonImportImage.PerformClick(), Ui.Choose(blue));
 			Assert.Same(first, viewer.Picture);
@@ -123,7 +111,7 @@ namespace Tests
 			Fsh saved = null;
 			viewer.FshSave = (s, f) => { saved = f; return true; };
 			Strip(viewer, ">");
-			Ui.Handling(() => Strip(viewer, "I+"), Ui.Choose(Png("green.png", Color.Green)));
+			Ui.Handling(() => Strip(viewer, "I+"), Ui.Choose(GameFolder.Png(m_Folder, "green.png", Color.Green)));
 			Strip(viewer, "Save");
 			Assert.Same(fsh, saved);
 			Assert.Equal(Color.Green.ToArgb(), saved.GetBitmap(1).GetPixel(1, 1).ToArgb());

@@ -31,7 +31,7 @@ namespace Tests
 			string[] names = { "t122__2.fsh", "t122__3.fsh", "t122__100.fsh", "t54__2.fsh", "t229__1_1_1_0.fsh", "t202__0_3.fsh", "t203__0_3.fsh",
 				"t52__1.fsh", "t52__2.fsh", "t80__1.fsh", "t81__1.fsh", "t80__2.fsh", "t81__2.fsh", "t75__0_0_11.fsh", "t75__0_0_5.fsh",
 				"t75__0_0_6.fsh", "t75__0_0_50002.fsh", "t75__0_0_50012.fsh" };
-			GameFolder.NewArchive(Path.Combine(m_Game.Data, "zdata_46.big"), names.Select(n => Fsh(n, n.StartsWith("t229") ? 2 : 1)).ToArray());
+			GameFolder.NewArchive(Path.Combine(m_Game.Data, "zdata_46.big"), names.Select(n => GameFolder.FshFile(m_Work, n, n.StartsWith("t229") ? 2 : 1)).ToArray());
 			new FatFile(Path.Combine(m_Game.Data, "fifa.fat")).RegenerateAndSave();
 			m_Form = new MainForm();
 			m_Form.Show();
@@ -41,29 +41,6 @@ namespace Tests
 		public void Dispose()
 		{
 			m_Form.Dispose();
-		}
-
-		private string Fsh(string name, int images)
-		{
-			string path = Path.Combine(m_Work, name);
-			File.WriteAllBytes(path, GameFolder.Fsh(8, Enumerable.Range(0, images).Select(i => GameFolder.Colour(name, i)).ToArray()));
-			return path;
-		}
-
-		/// <summary>An image of one colour in a white frame (some viewers key out the corner's colour).</summary>
-		private string Png(string name, Color color, int side = 8)
-		{
-			string path = Path.Combine(m_Work, name);
-			using (Bitmap bitmap = new Bitmap(side, side))
-			{
-				using (Graphics g = Graphics.FromImage(bitmap))
-				{
-					g.Clear(Color.White);
-					g.FillRectangle(new SolidBrush(color), 2, 2, side - 4, side - 4);
-				}
-				bitmap.Save(path, ImageFormat.Png);
-			}
-			return path;
 		}
 
 		private static Color Pixel(Image image)
@@ -169,7 +146,7 @@ namespace Tests
 			Quiet(() => Get<DomainUpDown>(form, "domainWeather").SelectedIndex = 0);
 			Assert.Equal(GameFolder.Colour("t229__1_1_1_0.fsh", 1), Pixel(grass.Fsh.GetBitmap(1)));
 			Quiet(() => Ui.Call(grass, "ShowImage", 1));
-			Quiet(() => Ui.Call(grass, "ReplaceImage", Png("grass.png", Color.Olive)));
+			Quiet(() => Ui.Call(grass, "ReplaceImage", GameFolder.Png(m_Work, "grass.png", Color.Olive)));
 			Assert.True((bool)Ui.Call(grass, "Save"));
 			Assert.Equal(Color.Olive.ToArgb(), Pixel(stadium.GetGrassFsh(1, 0).GetBitmap(1)).ToArgb());
 			Assert.True(File.Exists(Path.Combine(Export(() => Ui.Call(grass, "Export")), "t229__1_1_1_0.fsh")));
@@ -180,7 +157,7 @@ namespace Tests
 
 			Viewer2D net = Get<Viewer2D>(form, "viewer2DNet");
 			Assert.Equal(GameFolder.Colour("t54__1.fsh"), Pixel(net.Picture));
-			Quiet(() => Assert.True((bool)Ui.Call(net, "ImportImage", Png("net.png", Color.Navy))));
+			Quiet(() => Assert.True((bool)Ui.Call(net, "ImportImage", GameFolder.Png(m_Work, "net.png", Color.Navy))));
 			Assert.Equal(Color.Navy.ToArgb(), Pixel(Net.GetNet(1)).ToArgb());
 			Assert.False((bool)Ui.Call(net, "Remove"));
 			Assert.NotNull(net.Picture);
@@ -204,7 +181,7 @@ namespace Tests
 			Tab(form, "tabEditStadium", "pageStadiumModel");
 			MultiViewer2D texture = Get<MultiViewer2D>(form, "multiViewer2DTexture");
 			Assert.Equal(GameFolder.Colour("t226__1_0.fsh"), Pixel(texture.Fsh.GetBitmap(0)));
-			Quiet(() => Ui.Call(texture, "ReplaceImage", Png("texture.png", Color.Teal)));
+			Quiet(() => Ui.Call(texture, "ReplaceImage", GameFolder.Png(m_Work, "texture.png", Color.Teal)));
 			Assert.True((bool)Ui.Call(texture, "Save"));
 			Assert.Equal(Color.Teal.ToArgb(), Pixel(stadium.GetTexture(0).GetBitmap(0)).ToArgb());
 
@@ -229,7 +206,7 @@ namespace Tests
 			Assert.Null(shadow.Picture);
 			Ui.Answering(() => Get<RadioButton>(form, "radioModelClearDay").Checked = true);
 			Assert.Equal(GameFolder.Colour("covmap-1-1.fsh"), Pixel(shadow.Picture));
-			Quiet(() => Assert.True((bool)Ui.Call(shadow, "ImportImage", Png("covmap.png", Color.Maroon))));
+			Quiet(() => Assert.True((bool)Ui.Call(shadow, "ImportImage", GameFolder.Png(m_Work, "covmap.png", Color.Maroon))));
 			Assert.Equal(Color.Maroon.ToArgb(), Pixel(stadium.GetCovmap(1)).ToArgb());
 			Quiet(() => Assert.True((bool)Ui.Call(shadow, "Remove")));
 			Assert.Null(FifaEnvironment.GetFileFromZdata("covmap-1-1.fsh"));
@@ -249,8 +226,8 @@ namespace Tests
 			Assert.Equal(GameFolder.Colour("lb1_0.fsh"), Pixel(background.Picture));
 			Quiet(() => Get<RadioButton>(form, "radioStadiumGuiRainyDay").Checked = true);
 			Assert.Null(preview.Picture);
-			Quiet(() => Ui.Call(preview, "ImportImage", Png("preview.png", Color.Gold)));
-			Quiet(() => Ui.Call(background, "ImportFsh", Fsh("background.fsh", 1)));
+			Quiet(() => Ui.Call(preview, "ImportImage", GameFolder.Png(m_Work, "preview.png", Color.Gold)));
+			Quiet(() => Ui.Call(background, "ImportFsh", GameFolder.FshFile(m_Work, "background.fsh", 1)));
 			Assert.Equal(Color.Gold.ToArgb(), Pixel(stadium.GetPreview(2)).ToArgb());
 			Assert.Equal(GameFolder.Colour("background.fsh"), Pixel(stadium.GetBackground(2)));
 			Assert.Equal(Color.Gold.ToArgb(), Pixel(preview.Picture).ToArgb());
@@ -275,7 +252,7 @@ namespace Tests
 			Assert.Equal(1, form.m_CurrentStadium.m_seatcolor);
 			Assert.Null(half.Fsh);
 			Assert.Equal(GameFolder.Colour("t203__0_1.fsh"), Pixel(full.Fsh.GetBitmap(0)));
-			Quiet(() => Ui.Call(full, "ReplaceImage", Png("crowd.png", Color.Purple)));
+			Quiet(() => Ui.Call(full, "ReplaceImage", GameFolder.Png(m_Work, "crowd.png", Color.Purple)));
 			Assert.True((bool)Ui.Call(full, "Save"));
 			for (int weather = 0; weather <= 5; weather++)
 				Assert.Equal(Color.Purple.ToArgb(), Pixel(Crowd.GetCrowd(Crowd.ECrowdQuantity.Full, weather, 1).GetBitmap(0)).ToArgb());
@@ -293,13 +270,13 @@ namespace Tests
 			GlovesForm form = Editor<GlovesForm>("pageAccessories");
 			Viewer2D gloves = Get<Viewer2D>(form, "viewer2DGloves");
 			Assert.Equal(GameFolder.Colour("t234__0.fsh"), Pixel(gloves.Picture));
-			Quiet(() => Ui.Call(gloves, "ImportImage", Png("gloves.png", Color.Lime)));
+			Quiet(() => Ui.Call(gloves, "ImportImage", GameFolder.Png(m_Work, "gloves.png", Color.Lime)));
 			Assert.Equal(Color.Lime.ToArgb(), Pixel(Gloves.GetGloves(0)).ToArgb());
 			Quiet(() => Get<CheckBox>(form, "checkShow3DGloves").Checked = true);
 			Assert.Equal(FifaEnvironment.TempFolder + "\\gloves.x", Get<Viewer3D>(form, "viewer3DGloves").CurrentFile);
 			MultiViewer2D armband = Get<MultiViewer2D>(form, "multiViewer2DArmBand");
 			Assert.Equal(GameFolder.Colour("to1_s.fsh"), Pixel(armband.Fsh.GetBitmap(0)));
-			Quiet(() => Ui.Call(armband, "ReplaceImage", Png("armband.png", Color.Orange)));
+			Quiet(() => Ui.Call(armband, "ReplaceImage", GameFolder.Png(m_Work, "armband.png", Color.Orange)));
 			Assert.True((bool)Ui.Call(armband, "Save"));
 			Assert.Equal(Color.Orange.ToArgb(), Pixel(ArmBand.GetArmBand().GetBitmap(0)).ToArgb());
 
@@ -321,7 +298,7 @@ namespace Tests
 			Quiet(() => Get<DomainUpDown>(form, "domainShortNumberPlacement").SelectedIndex = 2);
 			Assert.Equal(new[] { 7, 22, 2 }, new[] { kit.m_jerseycolor2, kit.m_shortsnumbercolorid, kit.m_shortnumberplacement });
 			Quiet(() => Get<CheckBox>(form, "checkShow3D").Checked = true);
-			Quiet(() => Ui.Call(texture, "ImportImage", Png("gkkit.png", Color.Khaki)));
+			Quiet(() => Ui.Call(texture, "ImportImage", GameFolder.Png(m_Work, "gkkit.png", Color.Khaki)));
 			Assert.Equal(Color.Khaki.ToArgb(), Pixel(kit.GetKitTexture()).ToArgb());
 			Assert.Equal(FifaEnvironment.TempFolder + "\\kit_" + kit.m_collargeometry + ".x", Get<Viewer3D>(form, "viewer3DKit").CurrentFile);
 		}
@@ -432,7 +409,7 @@ namespace Tests
 			Team team = Current(form);
 			Viewer2D game = Get<Viewer2D>(form, "viewer2DGameLogo");
 			Assert.Equal(GameFolder.Colour("t122__1.fsh"), Pixel(game.Picture));
-			Quiet(() => Ui.Call(game, "ImportImage", Png("game.png", Color.Tomato)));
+			Quiet(() => Ui.Call(game, "ImportImage", GameFolder.Png(m_Work, "game.png", Color.Tomato)));
 			Assert.Equal(Color.Tomato.ToArgb(), Pixel(team.GetGameLogo()).ToArgb());
 			string folder = Export(() => Ui.Call(game, "ExportFsh"));
 			Assert.True(File.Exists(Path.Combine(folder, "t122__1.fsh")));
@@ -444,8 +421,8 @@ namespace Tests
 			Viewer2D logo = Get<Viewer2D>(form, "viewer2DGuiLogo"), banner = Get<Viewer2D>(form, "viewer2DGuiBanner");
 			Assert.Equal(GameFolder.Colour("t1.fsh"), Pixel(logo.Picture));
 			Assert.Equal(GameFolder.Colour("bnr_1.fsh"), Pixel(banner.Picture));
-			Quiet(() => Ui.Call(logo, "ImportImage", Png("logo.png", Color.SeaGreen)));
-			Quiet(() => Ui.Call(banner, "ImportFsh", Fsh("banner.fsh", 1)));
+			Quiet(() => Ui.Call(logo, "ImportImage", GameFolder.Png(m_Work, "logo.png", Color.SeaGreen)));
+			Quiet(() => Ui.Call(banner, "ImportFsh", GameFolder.FshFile(m_Work, "banner.fsh", 1)));
 			Assert.Equal(Color.SeaGreen.ToArgb(), Pixel(team.GetGuiLogo()).ToArgb());
 			Assert.Equal(GameFolder.Colour("banner.fsh"), Pixel(team.GetGuiBanner()));
 			folder = Export(() => Ui.Call(logo, "ExportFsh"));
@@ -496,7 +473,7 @@ namespace Tests
 				kit.m_numberplacementfront ? 1 : 0, kit.m_shortsnumberhotspotid, kit.m_jerseynumbercolorid });
 			Viewer2D numbers = Get<Viewer2D>(form, "viewer2DJerseyNumbers");
 			Assert.Equal(GameFolder.Colour("t81__1.fsh"), Pixel(numbers.Picture));
-			Quiet(() => Ui.Call(numbers, "ImportImage", Png("numbers.png", Color.Indigo)));
+			Quiet(() => Ui.Call(numbers, "ImportImage", GameFolder.Png(m_Work, "numbers.png", Color.Indigo)));
 			Assert.Equal(Color.Indigo.ToArgb(), Pixel(JerseyFont.GetJerseyFont(1)).ToArgb());
 
 			Quiet(() =>
@@ -507,9 +484,9 @@ namespace Tests
 			});
 			Assert.Equal(3, kit.m_collargeometry);
 			Assert.Equal(FifaEnvironment.TempFolder + "\\kit_3L.x", Get<Viewer3D>(form, "viewer3D").CurrentFile);
-			Quiet(() => Ui.Call(texture, "ImportImage", Png("away.png", Color.Chocolate)));
+			Quiet(() => Ui.Call(texture, "ImportImage", GameFolder.Png(m_Work, "away.png", Color.Chocolate)));
 			Assert.Equal(Color.Chocolate.ToArgb(), Pixel(kit.GetKitTexture()).ToArgb());
-			Quiet(() => Ui.Call(Get<Viewer2D>(form, "viewer2DMiniKit"), "ImportImage", Png("mini.png", Color.Sienna)));
+			Quiet(() => Ui.Call(Get<Viewer2D>(form, "viewer2DMiniKit"), "ImportImage", GameFolder.Png(m_Work, "mini.png", Color.Sienna)));
 			Assert.Equal(Color.Sienna.ToArgb(), Pixel(kit.GetMiniKit()).ToArgb());
 		}
 
@@ -530,7 +507,7 @@ namespace Tests
 			Button save = Get<Button>(form, "buttonSaveAdboards");
 			Assert.Equal(GameFolder.Colour("t52__1.fsh"), Pixel(adboard.Picture));
 			Assert.False(save.Enabled);
-			Quiet(() => Ui.Call(adboard, "ImportImage", Png("adboard.png", Color.Salmon)));
+			Quiet(() => Ui.Call(adboard, "ImportImage", GameFolder.Png(m_Work, "adboard.png", Color.Salmon)));
 			Assert.True(save.Enabled);
 			Assert.Equal(GameFolder.Colour("t52__1.fsh"), Pixel(Adboard.GetAdboard(1)));
 			Quiet(() => Ui.Click(form, "buttonSaveAdboards_Click"));
@@ -545,7 +522,7 @@ namespace Tests
 			Assert.Single(flags.Controls);
 			Viewer2D flag = (Viewer2D)flags.Controls[0];
 			Assert.Equal(GameFolder.Colour("t13__1_0_0.fsh"), Pixel(flag.Picture));
-			Quiet(() => Ui.Call(flag, "ImportImage", Png("flag.png", Color.Firebrick)));
+			Quiet(() => Ui.Call(flag, "ImportImage", GameFolder.Png(m_Work, "flag.png", Color.Firebrick)));
 			Quiet(() => Ui.Click(form, "buttonSaveFlags_Click"));
 			Assert.Equal(Color.Firebrick.ToArgb(), Pixel(team.GetFlags()[0]).ToArgb());
 			Quiet(() => Get<CheckBox>(form, "checkGenericBanner").Checked = !team.m_genericbanner);
@@ -668,7 +645,7 @@ namespace Tests
 				Get<NumericUpDown>(teams, "numericInitialBudget").Value = 6000000;
 			});
 			Tab(teams, "tabEditTeam", "pageTeamGui");
-			Quiet(() => Ui.Call(Get<Viewer2D>(teams, "viewer2DGuiLogo"), "ImportImage", Png("logo.png", Color.DarkCyan)));
+			Quiet(() => Ui.Call(Get<Viewer2D>(teams, "viewer2DGuiLogo"), "ImportImage", GameFolder.Png(m_Work, "logo.png", Color.DarkCyan)));
 			GlovesForm gloves = Editor<GlovesForm>("pageAccessories");
 			Tab(gloves, "tabControlAccessories", "pageKits");
 			Quiet(() => Get<RadioButton>(gloves, "radioTrainingKit").Checked = true);
@@ -738,17 +715,17 @@ namespace Tests
 			NumericUpDown id = Get<NumericUpDown>(form, "numericStaffId");
 			Ui.Answering(() => Get<DomainUpDown>(form, "domainStaffType").SelectedIndex = 0);
 			Ui.Answering(() => id.Value = 15);
-			Quiet(() => Ui.Call(staff, "ImportImage", Png("manager.png", Color.Coral)));
+			Quiet(() => Ui.Call(staff, "ImportImage", GameFolder.Png(m_Work, "manager.png", Color.Coral)));
 			Assert.Equal(Color.Coral.ToArgb(), Pixel(FifaEnvironment.GetBmpFromGui("data/gui/assets/staff/m15.big")).ToArgb());
 			// A coach has ids 0..9 only: id 15 falls back to 0.
 			Ui.Answering(() => Get<DomainUpDown>(form, "domainStaffType").SelectedIndex = 1);
 			Assert.Equal(0, id.Value);
 			Assert.Equal(9, id.Maximum);
-			Quiet(() => Ui.Call(staff, "ImportFsh", Fsh("coach.fsh", 1)));
+			Quiet(() => Ui.Call(staff, "ImportFsh", GameFolder.FshFile(m_Work, "coach.fsh", 1)));
 			Assert.Equal(GameFolder.Colour("coach.fsh"), Pixel(form.GetStaff()));
 			string folder = Export(() => Ui.Call(staff, "ExportFsh"));
 			Assert.True(File.Exists(Path.Combine(folder, "sc0.fsh")));
-			Quiet(() => Ui.Call(staff, "ImportImage", Png("coach.png", Color.Crimson)));
+			Quiet(() => Ui.Call(staff, "ImportImage", GameFolder.Png(m_Work, "coach.png", Color.Crimson)));
 			Assert.Equal(Color.Crimson.ToArgb(), Pixel(staff.Picture).ToArgb());
 			Assert.True(form.DeleteStaff());
 			Assert.Null(form.GetStaff());

@@ -111,6 +111,37 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// An .fsh file of 8x8 images in the colours Colour(name, i) gives.
+		/// </summary>
+		public static string FshFile(string folder, string name, int images)
+		{
+			string path = Path.Combine(folder, name);
+			System.Drawing.Color[] colors = new System.Drawing.Color[images];
+			for (int i = 0; i < images; i++)
+				colors[i] = Colour(name, i);
+			File.WriteAllBytes(path, Fsh(8, colors));
+			return path;
+		}
+
+		/// <summary>
+		/// A PNG of one colour in a white frame (the viewers key out the corner's colour).
+		/// </summary>
+		public static string Png(string folder, string name, System.Drawing.Color color, int width = 8, int height = 8)
+		{
+			string path = Path.Combine(folder, name);
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(width, height))
+			{
+				using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+				{
+					g.Clear(System.Drawing.Color.White);
+					g.FillRectangle(new System.Drawing.SolidBrush(color), 1, 1, width - 2, height - 2);
+				}
+				bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+			}
+			return path;
+		}
+
+		/// <summary>
 		/// A set play with one standing of one attacking player with one movement (120 bytes).
 		/// </summary>
 		public static byte[] Fks(int scheme, int ballX, int ballY)

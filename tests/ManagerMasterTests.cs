@@ -89,15 +89,7 @@ namespace Tests
 
 		private string Png(Color colour, int width, int height)
 		{
-			string png = Path.Combine(m_Game.Data, colour.Name + ".png");
-			using (Bitmap bitmap = new Bitmap(width, height))
-			{
-				using (Graphics g = Graphics.FromImage(bitmap))
-					g.Clear(colour);
-				bitmap.SetPixel(0, 0, Color.White);
-				bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-			}
-			return png;
+			return GameFolder.Png(m_Game.Data, colour.Name + ".png", colour, width, height);
 		}
 
 		/// <summary>
