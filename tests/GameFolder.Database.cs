@@ -268,7 +268,7 @@ namespace Tests
 					"hasnighttime:0:1 hassunset:0:1 hasretractableroof:0:1 stadiumcondition:0:3",
 					R(1, "Northfield Park", "NFP", "Northfield Airport", 1, 40000, 1920, 3, 0, 0, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 0, 2),
 					R(2, "Southport Road", "SPR", "Southport Airport", 2, 25000, 1905, 4, 0, 1, 2, 2, 0, 0, 1, 1, 1, 1, 0, 0, 0, 1)),
-				T("teamkits", "teamid kittype|||wetkit:0:1 wrinkle collargeometry:0:F nameplacement:0:3 namecolor:0:FF kitfont jerseytype jerseyfontsize " +
+				T("teamkits", "teamid kittype|||wetkit:0:1 wrinkle collargeometry:0:8 nameplacement:0:3 namecolor:0:FF kitfont jerseytype jerseyfontsize " +
 					"numberplacementback:0:1 jerseydoubledigitfontsize numberplacementfront:0:1 numbercolor jerseycolor1:1:FF jerseycolor2:1:FF jerseycolor3:1:FF " +
 					"shorttype shortcolor1 shortcolor2 shortcolor3 shortnumberplacement:0:3 shortnumberfontsize shortnumbercolor:1:FF shortnumberx shortnumbery " +
 					"socktype sockcolor1 sockcolor2 sockcolor3 jerseynumbercolorid:1:1F shortsnumbercolorid:1:1F shortsnumberhotspotid:0:F kitclashavrhsv_h kitclashavrhsv_s kitclashavrhsv_v",
