@@ -137,12 +137,15 @@ namespace Tests
 			m_Form.SavePathOption = false;
 			m_Form.AutoCompressOption = false;
 			Ui.Handling(() => Ui.Click(m_Form, "menuImportArc_Click"), Ui.Choose(Path.Combine(folder, "sub", "FLAT.FKS")));
+			Ui.Handling(() => Ui.Click(m_Form, "menuImportArc_Click"), Ui.Choose(GameFolder.FshFile(folder, "tex.fsh", 1)));
 
 			FifaBigFile setplays = Setplays();
 			Assert.Equal(GameFolder.Fks(7, 1, 1), setplays.GetArchivedFile("SCHEME1.FKS").GetData());
 			Assert.True(setplays.GetArchivedFile("sub/NEW.FKS").IsCompressed);
 			Assert.Equal(GameFolder.Fks(8, 2, 2), setplays.GetArchivedFile("sub/NEW.FKS").GetData());
 			Assert.False(setplays.GetArchivedFile("FLAT.FKS").IsCompressed);
+			byte[] hashed = setplays.GetArchivedFile("tex.fsh").GetData();
+			Assert.Equal("tex.fsh", System.Text.Encoding.ASCII.GetString(hashed, 16, BitConverter.ToInt32(hashed, 12)));
 			FifaBigFile zdata = new FifaBigFile(Path.Combine(m_Game.Data, "zdata_35.big"));
 			FatFile fat = new FatFile(Path.Combine(m_Game.Data, "fifa.fat"));
 			Assert.Equal(zdata.Files[0].UncompressedSize, fat.GetArchivedFile("setplays.big").UncompressedSize);
