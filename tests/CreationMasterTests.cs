@@ -446,6 +446,8 @@ namespace Tests
 			Ui.Answering(() => Get<RadioButton>(form, "radioAwayKit").Checked = true);
 			Kit kit = Get<Kit>(form, "m_CurrentKit");
 			Assert.Equal(11, kit.Id);
+			// Showing a kit leaves its number flags as the data holds them.
+			Assert.All(new[] { team.GetKit(0), kit }, k => Assert.True(k.m_numberplacementback && k.m_numberplacementfront));
 			Assert.Equal(GameFolder.Colour("t75__0_0_11.fsh"), Pixel(texture.Picture));
 
 			// The third kit comes and goes with its reward; home and away kits stay.
@@ -469,8 +471,8 @@ namespace Tests
 				Get<NumericUpDown>(form, "numericShortsNumberHotSpotId").Value = 4;
 				Get<NumericUpDown>(form, "numericJerseyNumberColorId").Value = 1;
 			});
-			Assert.Equal(new[] { 5, 8, 2, 0, 4, 1 }, new[] { kit.m_jerseycolor1, kit.m_shortnumbercolor, kit.m_nameplacement,
-				kit.m_numberplacementfront ? 1 : 0, kit.m_shortsnumberhotspotid, kit.m_jerseynumbercolorid });
+			Assert.Equal(new[] { 5, 8, 2, 1, 0, 4, 1 }, new[] { kit.m_jerseycolor1, kit.m_shortnumbercolor, kit.m_nameplacement,
+				kit.m_numberplacementback ? 1 : 0, kit.m_numberplacementfront ? 1 : 0, kit.m_shortsnumberhotspotid, kit.m_jerseynumbercolorid });
 			Viewer2D numbers = Get<Viewer2D>(form, "viewer2DJerseyNumbers");
 			Assert.Equal(GameFolder.Colour("t81__1.fsh"), Pixel(numbers.Picture));
 			Quiet(() => Ui.Call(numbers, "ImportImage", GameFolder.Png(m_Work, "numbers.png", Color.Indigo)));
@@ -488,6 +490,11 @@ namespace Tests
 			Assert.Equal(Color.Chocolate.ToArgb(), Pixel(kit.GetKitTexture()).ToArgb());
 			Quiet(() => Ui.Call(Get<Viewer2D>(form, "viewer2DMiniKit"), "ImportImage", GameFolder.Png(m_Work, "mini.png", Color.Sienna)));
 			Assert.Equal(Color.Sienna.ToArgb(), Pixel(kit.GetMiniKit()).ToArgb());
+
+			// No label covers a control beside it on any page of the team editor.
+			foreach (TabPage page in Get<TabControl>(form, "tabEditTeam").TabPages)
+				foreach (Label label in page.Controls.OfType<Label>())
+					Assert.DoesNotContain(page.Controls.Cast<Control>(), c => c != label && c.Bounds.IntersectsWith(label.Bounds));
 		}
 
 		[Fact]
@@ -644,6 +651,8 @@ namespace Tests
 				Get<TextBox>(teams, "textStandardTeamName").Text = "Northfield Saved";
 				Get<NumericUpDown>(teams, "numericInitialBudget").Value = 6000000;
 			});
+			Tab(teams, "tabEditTeam", "pageTeamKits");
+			Quiet(() => Get<CheckBox>(teams, "checkNumberBack").Checked = false);
 			Tab(teams, "tabEditTeam", "pageTeamGui");
 			Quiet(() => Ui.Call(Get<Viewer2D>(teams, "viewer2DGuiLogo"), "ImportImage", GameFolder.Png(m_Work, "logo.png", Color.DarkCyan)));
 			GlovesForm gloves = Editor<GlovesForm>("pageAccessories");
@@ -668,6 +677,7 @@ namespace Tests
 			Assert.Equal("Northfield Saved", team.m_Name);
 			Assert.Equal(6000000, team.m_initialtransferbudget);
 			Assert.Equal(Color.DarkCyan.ToArgb(), Pixel(team.GetGuiLogo()).ToArgb());
+			Assert.Equal(new[] { false, true }, new[] { team.GetKit(0).m_numberplacementback, team.GetKit(0).m_numberplacementfront });
 			Editor<GlovesForm>("pageAccessories");
 			Quiet(() => Get<RadioButton>(gloves, "radioRefereeKit").Checked = true);
 			Quiet(() => Get<RadioButton>(gloves, "radioTrainingKit").Checked = true);

@@ -280,8 +280,11 @@ namespace CreationMaster08 {
             m_CurrentKit.m_shortnumberplacement = domainShortNumberPlacement.SelectedIndex;
         }
 
-        private void checkNumberPlacement_CheckedChanged(object sender, EventArgs e) {
+        private void checkNumberBack_CheckedChanged(object sender, EventArgs e) {
             m_CurrentKit.m_numberplacementback = checkNumberBack.Checked;
+        }
+
+        private void checkNumberFront_CheckedChanged(object sender, EventArgs e) {
             m_CurrentKit.m_numberplacementfront = checkNumberFront.Checked;
         }
 

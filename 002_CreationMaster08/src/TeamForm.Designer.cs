@@ -63,6 +63,8 @@ namespace CreationMaster08 {
 
         private static Label AddLabel(Control parent, string text, int x, int y) {
             Label label = Place(parent, new Label(), x, y + 3, 100, 16);
+            // As wide as its text, so that it covers no control to its right.
+            label.AutoSize = true;
             label.Text = text;
             return label;
         }
@@ -268,10 +270,10 @@ namespace CreationMaster08 {
             this.numericJerseyNumberColorId.ValueChanged += new EventHandler(this.numericJerseyNumberColorId_ValueChanged);
             this.checkNumberBack = Place(p, new CheckBox(), 475, 28, 55, 18);
             this.checkNumberBack.Text = "Back";
-            this.checkNumberBack.CheckedChanged += new EventHandler(this.checkNumberPlacement_CheckedChanged);
+            this.checkNumberBack.CheckedChanged += new EventHandler(this.checkNumberBack_CheckedChanged);
             this.checkNumberFront = Place(p, new CheckBox(), 535, 28, 60, 18);
             this.checkNumberFront.Text = "Front";
-            this.checkNumberFront.CheckedChanged += new EventHandler(this.checkNumberPlacement_CheckedChanged);
+            this.checkNumberFront.CheckedChanged += new EventHandler(this.checkNumberFront_CheckedChanged);
             this.viewer2DJerseyNumbers = Place(p, NewViewer(new Size(512, 64), ImageLayout.Zoom), 385, 52, 256, 59);
             this.viewer2DJerseyNumbers.AutoTransparency = true;
             AddLabel(p, "Shorts numbers", 385, 118);
