@@ -228,6 +228,41 @@ namespace Tests
 			Assert.DoesNotContain("Other", Sounds.Items.Cast<string>());
 		}
 
+		/// <summary>Runs an Edit handler and waits until the outside editor has exited and the form is back.</summary>
+		private void Edit(string handler)
+		{
+			Quiet(handler);
+			for (int i = 0; i < 200 && !m_Form.Enabled; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+			}
+			Assert.EndsWith(" Imported", Get<StatusBar>("statusBar").Text);
+		}
+
+		[Fact]
+		public void AChantAndASongEditedInTheOutsideEditorGoBackIntoTheGame()
+		{
+			// The outside editor: a script named audacity on the PATH that puts another wave in
+			// place of the one it is handed.
+			string bin = Path.Combine(m_Export, "..", "bin");
+			Directory.CreateDirectory(bin);
+			File.WriteAllBytes(Path.Combine(bin, "edited.wav"), GameFolder.Snd(GameFolder.Pcm(33), true));
+			File.WriteAllText(Path.Combine(bin, "audacity"), "#!/bin/sh\nsleep 1\ncp \"" + Path.Combine(bin, "edited.wav") + "\" \"$1\"\n");
+			System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(bin, "audacity") + "\"").WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+
+			Quiet("menuChants_Click");
+			Pick("ChantB");
+			Edit("menuChantsEdit_Click");
+			Assert.Equal(GameFolder.Snd(GameFolder.Pcm(33)), Audio("ChantB.asf"));
+			Assert.Empty(Directory.GetFiles(m_Game.LaunchDir, "ChantB.*"));
+			Assert.Single(Click("menuSong_Click", DialogResult.No));
+			Pick(0);
+			Edit("menuEditSonh_Click");
+			Assert.Equal(GameFolder.Snd(GameFolder.Pcm(33)), Audio("Song0.sng"));
+		}
+
 		[Fact]
 		public void CommentaryTargetsAreListedShownFilteredAndSearched()
 		{

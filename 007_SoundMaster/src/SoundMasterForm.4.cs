@@ -984,12 +984,14 @@ namespace SoundMaster
 
 					switch (m_CurrentEditing)
 					{
-						// In chants mode the converted file is neither imported nor deleted here.
+						// The converted chant replaces the one in the audio folder, as ImportChant puts it.
 						case 1:
 							asfName = ConvertWavToAsf(m_EditFileName);
 
 							if (asfName != null)
 							{
+								File.Copy(asfName, m_AudioFolder + "\\" + Path.GetFileName(asfName), true);
+								File.Delete(asfName);
 								statusBar.Text = m_EditFileName + " Imported";
 							}
 							else

@@ -63,7 +63,7 @@ namespace SoundMaster
 		private string m_LaunchDir = null;
 		private string m_TempFolder = null;
 
-		private int m_CurrentEditing = 0; //1: editing speech, 2: editing chants, 3: editing songs
+		private int m_CurrentEditing = 0; //1: editing chants, 2: editing speech, 3: editing songs
 		private ETargetType m_TargetType = ETargetType.Team;
 
 		private Type	   m_FilterType;
