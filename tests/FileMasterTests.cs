@@ -221,10 +221,15 @@ namespace Tests
 			File.WriteAllText(editor, "#!/bin/sh\necho \"$PWD/$1\" > \"" + edited + "\"\n");
 			Process.Start("chmod", "+x \"" + editor + "\"").WaitForExit();
 
+			string afterDel = null;
 			Ui.Handling(() => Ui.Click(m_Form, "menuOptions_Click"), dialog =>
 			{
 				Ui.Get<CheckBox>(dialog, "checkAutoCompress").Checked = false;
 				Ui.Get<TextBox>(dialog, "textImportFolder").Text = m_Loose;
+				// Del removes .xml; .ini, which takes its place, is shown with its editor.
+				Ui.Get<ComboBox>(dialog, "comboExtension").SelectedItem = ".xml";
+				Ui.Get<Button>(dialog, "buttonDelExt").PerformClick();
+				afterDel = Ui.Get<ComboBox>(dialog, "comboExtension").SelectedItem + " " + Ui.Get<TextBox>(dialog, "textProgram").Text;
 				Ui.Get<ComboBox>(dialog, "comboExtension").Text = ".txt";
 				Ui.Get<Button>(dialog, "buttonAddExt").PerformClick();
 				Ui.Get<TextBox>(dialog, "textProgram").Text = editor;
@@ -237,6 +242,14 @@ namespace Tests
 			for (int i = 0; i < 100 && !File.Exists(edited); i++)
 				System.Threading.Thread.Sleep(50);
 			Assert.Equal(Path.Combine(m_Loose, "a.txt"), File.ReadAllText(edited).Trim());
+			Assert.Equal(".ini C:\\WINDOWS\\notepad.exe", afterDel);
+			string[] reopened = null;
+			Ui.Handling(() => Ui.Click(next, "menuOptions_Click"), dialog =>
+			{
+				reopened = Ui.Get<ComboBox>(dialog, "comboExtension").Items.Cast<string>().ToArray();
+				dialog.DialogResult = DialogResult.Cancel;
+			});
+			Assert.Equal(new[] { ".ini", ".txt" }, reopened);
 			next.Dispose();
 		}
 

@@ -356,6 +356,9 @@ namespace FileMaster08 {
 		}
 
 		private void comboExtension_SelectedIndexChanged(object sender, System.EventArgs e) {
+			// Del removing the selected item leaves no selection; Del then selects the next entry.
+			if(comboExtension.SelectedIndex < 0)
+				return;
 			m_CurrentIndex = comboExtension.SelectedIndex;
 			// This raises TextChanged, which writes the same text back to the current slot.
 			textProgram.Text = m_Editors[m_CurrentIndex];
