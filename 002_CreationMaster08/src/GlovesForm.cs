@@ -803,6 +803,8 @@ namespace CreationMaster08
 
 		private bool ImportFshKitTexture(object sender, Fsh fsh)
 		{
+			if (m_CurrentKit == null)
+				return false;
 			bool import = m_CurrentKit.SetKitTexture(fsh);
 
 			return import;
@@ -810,6 +812,8 @@ namespace CreationMaster08
 
 		private bool ImportImageKitTexture(object sender, Bitmap bitmap)
 		{
+			if (m_CurrentKit == null)
+				return false;
 			bool import = m_CurrentKit.SetKitTexture(bitmap);
 			// The 3D view is rebuilt only when the import succeeded.
 			if (import)
@@ -822,6 +826,8 @@ namespace CreationMaster08
 
 		private bool ExportFshKitTexture(object sender)
 		{
+			if (m_CurrentKit == null)
+				return false;
 			string name = m_CurrentKit.KitTextureFileName();
 			bool export = FifaEnvironment.AskAndExportFromZdata(name);
 
@@ -1050,6 +1056,8 @@ namespace CreationMaster08
 
 		private void pictureJerseyColor1_Click(object sender, System.EventArgs e)
 		{
+			if (m_CurrentKit == null)
+				return;
 			Color[] colorlist = FifaEnvironment.Colors.Palette();
 			ColorSelector selector = new ColorSelector(colorlist, m_CurrentKit.m_jerseycolor1-1);
 			DialogResult result = selector.ShowDialog();
@@ -1066,6 +1074,8 @@ namespace CreationMaster08
 
 		private void pictureJerseyColor2_Click(object sender, System.EventArgs e)
 		{
+			if (m_CurrentKit == null)
+				return;
 			Color[] colorlist = FifaEnvironment.Colors.Palette();
 			ColorSelector selector = new ColorSelector(colorlist, m_CurrentKit.m_jerseycolor2-1);
 			DialogResult result = selector.ShowDialog();
@@ -1080,6 +1090,8 @@ namespace CreationMaster08
 
 		private void pictureJerseyColor3_Click(object sender, System.EventArgs e)
 		{
+			if (m_CurrentKit == null)
+				return;
 			Color[] colorlist = FifaEnvironment.Colors.Palette();
 			ColorSelector selector = new ColorSelector(colorlist, m_CurrentKit.m_jerseycolor3-1);
 			DialogResult result = selector.ShowDialog();
@@ -1094,6 +1106,8 @@ namespace CreationMaster08
 
 		private void pictureNameColor_Click(object sender, System.EventArgs e)
 		{
+			if (m_CurrentKit == null)
+				return;
 			Color[] colorlist = FifaEnvironment.Colors.Palette();
 			ColorSelector selector = new ColorSelector(colorlist, m_CurrentKit.m_namecolor-1);
 			DialogResult result = selector.ShowDialog();
@@ -1113,6 +1127,8 @@ namespace CreationMaster08
 
 		private void pictureNumberColor_Click(object sender, System.EventArgs e)
 		{
+			if (m_CurrentKit == null)
+				return;
 			// Number colours use the fixed palette with a 1-based id, like the entries in
 			// LoadKitPage.
 			ColorSelector selector = new ColorSelector(c_GkColorPalette, m_CurrentKit.m_jerseynumbercolorid-1);
@@ -1133,6 +1149,8 @@ namespace CreationMaster08
 
 		private void pictureShortsNumberColor_Click(object sender, System.EventArgs e)
 		{
+			if (m_CurrentKit == null)
+				return;
 			ColorSelector selector = new ColorSelector(c_GkColorPalette, m_CurrentKit.m_shortsnumbercolorid-1);
 			DialogResult result = selector.ShowDialog();
 			if (result == DialogResult.OK)
@@ -1146,11 +1164,15 @@ namespace CreationMaster08
 
 		private void domainNamePlacement_SelectedItemChanged(object sender, System.EventArgs e)
 		{
+			if (m_CurrentKit == null)
+				return;
 			m_CurrentKit.m_nameplacement = domainNamePlacement.SelectedIndex;
 		}
 
 		private void domainShortNumberPlacement_SelectedItemChanged(object sender, System.EventArgs e)
 		{
+			if (m_CurrentKit == null)
+				return;
 			m_CurrentKit.m_shortnumberplacement = domainShortNumberPlacement.SelectedIndex;
 		}
 	}
