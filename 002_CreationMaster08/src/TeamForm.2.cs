@@ -145,8 +145,11 @@ namespace CreationMaster08
 
 			// Sub-item 0 of the list row holds the jersey number, so the row is kept in step with
 			// the combo.
-			ListViewItem.ListViewSubItem subitem = new ListViewItem.ListViewSubItem(this.listViewTeamPlayers.SelectedItems[0], item);
-			this.listViewTeamPlayers.SelectedItems[0].SubItems[0] = subitem;
+			if (this.listViewTeamPlayers.SelectedItems.Count > 0)
+			{
+				ListViewItem.ListViewSubItem subitem = new ListViewItem.ListViewSubItem(this.listViewTeamPlayers.SelectedItems[0], item);
+				this.listViewTeamPlayers.SelectedItems[0].SubItems[0] = subitem;
+			}
 
 			m_ChangeNumberFlag = true;
 		}
@@ -159,6 +162,9 @@ namespace CreationMaster08
 				return;
 
 			this.m_CurrentTeamPlayer.m_yearcontractvalidtil = (int) this.numericRosterYear.Value;
+
+			if (this.listViewTeamPlayers.SelectedItems.Count <= 0)
+				return;
 
 			ListViewItem.ListViewSubItem subitem = new ListViewItem.ListViewSubItem(this.listViewTeamPlayers.SelectedItems[0], this.m_CurrentTeamPlayer.m_yearcontractvalidtil.ToString());
 			// Sub-item 3 of the list row holds the contract year.
