@@ -338,6 +338,7 @@ namespace CreationMaster08 {
                     // and in the global kit table.
                     m_CurrentKit = new FifaLibrary08.Kit(team.Id, 0);
                     team.m_KitList.InsertId(m_CurrentKit);
+                    m_CurrentKitList = team.m_KitList;
                     FifaLibrary08.FifaEnvironment.Kits.InsertId(m_CurrentKit);
                     radioHomeKit.Checked = true;
                 }
