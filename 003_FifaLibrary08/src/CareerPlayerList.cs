@@ -235,13 +235,14 @@ namespace FifaLibrary08 {
 					}
 				}
 			}
+			playersTable.ResizeRecords(ia);
 
 			// The shirt-name table lives in the game database, not the career file.
 			jerseynamesTable = fifaDbFile.Table[TI.jerseynames];
 			jerseynamesTable.ResizeRecords(p);
 			ia = 0;
 			foreach (CareerPlayer p1 in this) {
-				if (p1.HasJerseyName()) {
+				if (p1.m_assetid != 0 && p1.HasJerseyName()) {
 					r2 = jerseynamesTable.Records[ia];
 					ia++;
 					p1.SaveJerseyName(r2);
@@ -267,7 +268,7 @@ namespace FifaLibrary08 {
 			// contract. For example, 5 such players plus 3 contract players give ia 8 and ib 3.
 			int ib = 0;
 			foreach (CareerPlayer p1 in this) {
-				if (p1.m_HasStats || p1.m_HasContract) {
+				if (p1.m_assetid != 0 && (p1.m_HasStats || p1.m_HasContract)) {
 					r2 = playerstatsTable.Records[ia];
 					p1.SaveStats(r2);
 					ia++;
