@@ -593,10 +593,10 @@ namespace FifaLibrary08
 		public const int teamkits_sockcolor1 = 25;
 		public const int teamkits_sockcolor2 = 26;
 		/// <summary>
-		/// teamkits_sockcolor3 has the same value as sockcolor2, and nothing here uses 27. The next
+		/// teamkits_sockcolor3 follows sockcolor2 at 27. The next
 		/// group resumes at 28.
 		/// </summary>
-		public const int teamkits_sockcolor3 = 26;
+		public const int teamkits_sockcolor3 = 27;
 
 		//New 09
 		public const int teamkits_jerseynumbercolorid = 28;
