@@ -142,7 +142,7 @@ namespace FifaLibrary08
 		public bool Save()
 		{
 			string fileName = m_FatName;
-			FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+			FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write);
 			BinaryWriter bw = new BinaryWriter(fs);
 			bw.Write((byte)'B');
 			bw.Write((byte)'F');
@@ -461,7 +461,7 @@ namespace FifaLibrary08
 			{
 				m_DeafultZdataFile = new FifaBigFile(m_DeafultZdataFileName);
 			}
-			if (m_DeafultZdataFile == null)
+			else
 			{
 				m_DeafultZdataFile = CreateNewBigFile(defaultZdataName);
 			}
