@@ -150,14 +150,16 @@ namespace FifaLibrary08
             if (tournamentId == m_Rtsg.TournamentId)
             {
                 // Only one side is replaced, and home is checked first.
-                if (m_HomeTeam.Id == oldTeam.Id)
+                if (m_HomeTeam != null && m_HomeTeam.Id == oldTeam.Id)
                 {
                     m_HomeTeam = newTeam;
+                    if (m_home_id > 0) m_home_id = newTeam.Id;
                     return true;
                 }
-                else if (m_AwayTeam.Id == oldTeam.Id)
+                else if (m_AwayTeam != null && m_AwayTeam.Id == oldTeam.Id)
                 {
                     m_AwayTeam = newTeam;
+                    if (m_away_id > 0) m_away_id = newTeam.Id;
                     return true;
                 }
             }
