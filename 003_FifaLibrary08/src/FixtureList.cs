@@ -166,10 +166,20 @@ namespace FifaLibrary08
 				if ( !fixture.IsFuture() )
 					continue ;
 
+				FixtureList oldFixs = GetFixtures(fixture.m_GameDate);
+				int oldIndex = fixture.m_GameIndex ;
+
 				FifaEnvironment.Fixtures.RemoveId(fixture);
 				// Skipped fixtures take no index, so the moved ones get consecutive numbers.
 				fixture.ChangeGameNumber(newIndex++,newDate);
 				FifaEnvironment.Fixtures.InsertId(fixture);
+
+				// Games left behind on the old day step down one to close the gap.
+				for ( int i=oldIndex+1 ; i<oldFixs.Count ; i++ )
+				{
+					Fixture fix = (Fixture)oldFixs[i] ;
+					fix.ChangeGameNumber(fix.m_GameIndex-1,fix.m_GameDate);
+				}
 			}
 		}
 		/// <summary>
