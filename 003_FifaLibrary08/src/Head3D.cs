@@ -21,7 +21,7 @@ namespace FifaLibrary08
         {
             // The face texture is set only when loading succeeds. The hair texture is skipped for
             // heads without hair.
-            if (LoadSpecificModel(modelFileName))
+            if (LoadSpecificModel(modelFileName) && m_Face3D != null)
             {
                 m_Face3D.TextureFileName = faceTextureFileName;
                 if (m_Hair3D != null)  // some heads don't have hair
