@@ -71,7 +71,7 @@ namespace FifaLibrary08
                     {
                         case Values.NotRecoverable:
                         case Values.Correct:
-                            return Values.Recoverable;
+                            return Values.NotRecoverable;
                         case Values.PartiallyRecoverable:
                         case Values.Recoverable:
                             return Values.PartiallyRecoverable;
