@@ -26,7 +26,7 @@ namespace FifaLibrary08
             if (maxId > 100)
                 maxId = 100;
 
-            Load(FifaEnvironment.FifaDb.Table[TI.career_sponsors], minId, maxId);
+            Load(fifaDbFile.Table[TI.career_sponsors], minId, maxId);
         }
 
         public void Load(Table t, int minId, int maxId)
