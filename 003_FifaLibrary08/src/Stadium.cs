@@ -414,9 +414,9 @@ namespace FifaLibrary08
             if (covmapname == null)
                 return false;
 
-            // Imports through the '#' pattern with the env passed in, not the remapped name
-            // checked just above, so for env 4 the file written is covmap-<id>-4.fsh.
-            return FifaEnvironment.ImportBmpIntoZdata("covmap-#-" + env.ToString() + ".fsh", Id, bitmap);
+            // Imports through the '#' pattern using the same slot as the name checked just above,
+            // so for env 4 the file written is covmap-<id>-0.fsh.
+            return FifaEnvironment.ImportBmpIntoZdata("covmap-#-" + (env == 4 ? 0 : env).ToString() + ".fsh", Id, bitmap);
         }
 
         public bool DeleteCovmap(int env)
