@@ -963,6 +963,11 @@ namespace FifaLibrary08
             {
                 allFound = false;
             }
+            tournamentvictories = fifaDbFile.GetTableIndex(t_tournamentvictories);
+            if (tournamentvictories < 0)
+            {
+                allFound = false;
+            }
             leagues = fifaDbFile.GetTableIndex(t_leagues);
             if (leagues < 0)
             {
