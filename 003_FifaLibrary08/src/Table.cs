@@ -320,15 +320,14 @@ namespace FifaLibrary08
         /// </summary>
         public void ConvertFromDataTable(DataTable dataTable)
         {
-            m_NRecords = dataTable.Rows.Count;
-
             // Allocating space for the records only if needed, otherwise resizing
             if (this.Records != null)
             {
-                this.ResizeRecords(m_NRecords);
+                this.ResizeRecords(dataTable.Rows.Count);
             }
             else
             {
+                m_NRecords = dataTable.Rows.Count;
                 this.Records = new Record[m_NRecords];
                 for (int i = 0; i < m_NRecords; i++)
                 {
