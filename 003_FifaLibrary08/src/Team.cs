@@ -526,8 +526,8 @@ namespace FifaLibrary08
 		public void UnplayInLeague(League league)
 		{
 			if (league == null) return;
-			// After removal the same league is inserted again when others remain, so it stays in
-			// the list and only m_League is refreshed from the first entry.
+			// After removal, m_League is refreshed from the first remaining entry when others
+			// remain.
 			m_LeagueList.RemoveId(league);
 			if (m_LeagueList.Count == 0)
 			{
@@ -537,7 +537,6 @@ namespace FifaLibrary08
 			}
 			else
 			{
-				m_LeagueList.InsertId(league);
 				m_League = (League)m_LeagueList[0];
 			}
 		}
@@ -979,14 +978,15 @@ namespace FifaLibrary08
 				bestOfRoster.m_position = (int)role;
 				reserveRoster.Add(bestOfRoster);
 				m_Roster.Remove(bestOfRoster);
-				// Every slot equal to the chosen role is shifted out, so a formation listing the
-				// same role twice loses both slots here, and remainingRoles drops by two.
+				// Only the first slot equal to the chosen role is shifted out, so a formation
+				// listing the same role twice keeps the other slot.
 				for (int j = 0; j < remainingRoles; j++) // remove the role just assigned
 					if (role == roles[j])
 					{
 						for (int k = j; k < remainingRoles - 1; k++)
 							roles[k] = roles[k + 1];
 						remainingRoles--;
+						break;
 					}
 			}
 			//puts remain best players according to roles
