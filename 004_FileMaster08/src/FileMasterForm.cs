@@ -1956,6 +1956,7 @@ namespace FileMaster08
 						// target name already exists there.
 						File.Move(m_WorkingList[i], name);
 					}
+					m_WorkingList = new string[0];
 				}
 				else
 				{
