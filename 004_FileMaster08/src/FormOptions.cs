@@ -401,11 +401,12 @@ namespace FileMaster08 {
 			}
 			m_NExtensions--;
 			// When the last entry is deleted, the selection moves back one so it stays in range.
-			if(m_CurrentIndex == m_NExtensions)
+			if(m_CurrentIndex == m_NExtensions && m_CurrentIndex > 0)
 				m_CurrentIndex--;
-			comboExtension.SelectedIndex = m_CurrentIndex;
+			if(m_NExtensions > 0)
+				comboExtension.SelectedIndex = m_CurrentIndex;
 			// The table's last row is dropped, because OK rewrites the remaining rows by position.
-			m_ds.Tables[0].Rows[m_NExtensions].Delete();
+			m_ds.Tables[0].Rows.RemoveAt(m_NExtensions);
 		}
 
 		private void buttonProgram_Click(object sender, System.EventArgs e) {
