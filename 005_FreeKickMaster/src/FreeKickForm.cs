@@ -239,6 +239,8 @@ namespace FreeKickMaster
 			if(m_OpenFileFlag) {
 				if(AskAndSave()) {
 					CloseSetplays();
+				} else {
+					return;
 				}
 			}
 			folderBrowser.Description="Select a folder from which to load setplays files";
