@@ -466,7 +466,7 @@ namespace ManagerMaster08
 		{
 			Bitmap bitmap = (Bitmap)viewer2DTexture.Picture;
 
-			if (checkShow3DNear.Checked)
+			if (checkShow3DNear.Checked && m_CurrentBall != null)
 			{
 				// near 3D model
 				string model3DFile = FifaEnvironment.TempFolder + "\\BallNear.x";
@@ -489,7 +489,7 @@ namespace ManagerMaster08
 				viewer3DNear.ShowEmpty();
 			}
 
-			if (checkShow3DFar.Checked)
+			if (checkShow3DFar.Checked && m_CurrentBall != null)
 			{
 				// far 3D model
 				string model3DFile = FifaEnvironment.TempFolder + "\\BallFar.x";
