@@ -234,11 +234,15 @@ namespace ManagerMaster08
 
         private bool ImportFshKitTexture(Object sender, Fsh fsh)
         {
+            if (m_CurrentKit == null)
+                return false;
             return m_CurrentKit.SetKitTexture(fsh);
         }
 
         private bool ImportImageKitTexture(Object sender, Bitmap bitmap)
         {
+            if (m_CurrentKit == null)
+                return false;
             bool result = m_CurrentKit.SetKitTexture(bitmap);
 
             // The 3D preview is redrawn only after a successful import.
@@ -251,6 +255,8 @@ namespace ManagerMaster08
 
         private bool ExportFshKitTexture(Object sender)
         {
+            if (m_CurrentKit == null)
+                return false;
             string fileName = m_CurrentKit.KitTextureFileName();
             return FifaLibrary08.FifaEnvironment.AskAndExportFromZdata(fileName);
         }
@@ -474,6 +480,8 @@ namespace ManagerMaster08
 
         private void pictureJerseyColor1_Click(object sender, EventArgs e)
         {
+            if (m_CurrentKit == null)
+                return;
             Color[] palette = FifaEnvironment.Colors.Palette();
             // ColorSelector takes a zero-based index, while the kit stores one-based ids.
             ColorSelector cs = new ColorSelector(palette, m_CurrentKit.m_jerseycolor1 - 1);
@@ -493,6 +501,8 @@ namespace ManagerMaster08
 
         private void pictureJerseyColor2_Click(object sender, EventArgs e)
         {
+            if (m_CurrentKit == null)
+                return;
             Color[] palette = FifaEnvironment.Colors.Palette();
             ColorSelector cs = new ColorSelector(palette, m_CurrentKit.m_jerseycolor2 - 1);
 
@@ -508,6 +518,8 @@ namespace ManagerMaster08
 
         private void pictureJerseyColor3_Click(object sender, EventArgs e)
         {
+            if (m_CurrentKit == null)
+                return;
             Color[] palette = FifaEnvironment.Colors.Palette();
             ColorSelector cs = new ColorSelector(palette, m_CurrentKit.m_jerseycolor3 - 1);
 
@@ -523,6 +535,8 @@ namespace ManagerMaster08
 
         private void pictureNameColor_Click(object sender, EventArgs e)
         {
+            if (m_CurrentKit == null)
+                return;
             Color[] palette = FifaEnvironment.Colors.Palette();
             ColorSelector cs = new ColorSelector(palette, m_CurrentKit.m_namecolor - 1);
 
@@ -543,6 +557,8 @@ namespace ManagerMaster08
 
         private void pictureNumberColor_Click(object sender, EventArgs e)
         {
+            if (m_CurrentKit == null)
+                return;
             // The selector uses the 22-entry goalkeeper palette, so the stored id stays in 1..22.
             ColorSelector cs = new ColorSelector(c_GkColorPalette, m_CurrentKit.m_jerseynumbercolorid - 1);
 
