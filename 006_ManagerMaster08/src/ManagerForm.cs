@@ -458,6 +458,8 @@ namespace ManagerMaster08
 				// SelectedIndex throws.
 				comboLeagueExpectations.SelectedIndex	= m_CurrentManager.m_leagueexpectation+1;
 				comboCupExpectations.SelectedIndex		= m_CurrentManager.m_cupexpectation+1;
+				if ( m_CurrentManager.m_cupstage >= -1 && m_CurrentManager.m_cupstage < comboCupDetail.Items.Count )
+					comboCupDetail.SelectedIndex		= m_CurrentManager.m_cupstage;
 				comboEuroExpectations.SelectedIndex		= m_CurrentManager.m_euroexpectation+1;
 				comboExtra1Expectations.SelectedIndex	= m_CurrentManager.m_extra1expectation+1;
 				comboExtra2Expectations.SelectedIndex	= m_CurrentManager.m_extra2expectation+1;
@@ -2053,7 +2055,7 @@ namespace ManagerMaster08
 			this.comboCupDetail.MaxLength = 32767;
 			this.comboCupDetail.Name = "comboCupDetail";
 			this.comboCupDetail.Size = new System.Drawing.Size( 120, 21 );
-			this.comboCupDetail.Sorted = true;
+			this.comboCupDetail.Sorted = false;
 			this.comboCupDetail.TabIndex = 184;
 			this.comboCupDetail.SelectedIndexChanged += new System.EventHandler( this.comboCupDetail_SelectedIndexChanged );
 			// 
