@@ -628,7 +628,7 @@ namespace ManagerMaster08
       else if (m_Type == "Tournament")
       {
         // CreateTournamentList returns null when the rtsg or team_lookup table is missing;
-        // ImportTournament then iterates a null list if the target tournament exists.
+        // ImportTournament then does nothing.
         if (m_TournamentList == null)
           m_TournamentList = CreateTournamentList(fifa, lang);
         ImportTournament();
@@ -704,9 +704,12 @@ namespace ManagerMaster08
             stadium.m_hometeamid = MainForm.m_PatchLoaderForm.CrossReference("Team", stadium.m_hometeamid);
             stadium.LinkTeam(FifaEnvironment.Teams);
             stadium.m_netcolor = MainForm.m_PatchLoaderForm.CrossReference("Net", stadium.m_netcolor);
-            // The name is taken from the current language table by the patch id, not from the
-            // patch's language data.
-            stadium.m_LocalName = FifaEnvironment.Language.GetStadiumName(m_Id);
+            // The name is taken from the patch's language data when present, otherwise from the
+            // current language table by the patch id.
+            if (language != null)
+              stadium.m_LocalName = new Language(language).GetStadiumName(m_Id);
+            else
+              stadium.m_LocalName = FifaEnvironment.Language.GetStadiumName(m_Id);
             break;
           }
         }
@@ -1708,7 +1711,7 @@ namespace ManagerMaster08
     {
       Tournament tournament;
       tournament = (Tournament)GetUsedObject();
-      if (tournament == null)
+      if (tournament == null || m_TournamentList == null)
         return;
 
       foreach (Tournament it in m_TournamentList)
