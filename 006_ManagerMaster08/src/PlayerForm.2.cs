@@ -201,21 +201,21 @@ namespace ManagerMaster08
             this.domainSocks.SelectedIndex = ((Player)this.m_CurrentPlayer).m_socks;
             this.domainAccessory1.SelectedIndex = ((Player)this.m_CurrentPlayer).m_accessoryid1;
             // Accessory colours are stored from 1, so colour 1 reads palette entry 0. This runs
-            // even when the accessory id is 0, so a stored colour of 0 would index -1 and throw.
-            this.pictureColorAcc1.BackColor = c_AccPalette[((Player)this.m_CurrentPlayer).m_accessorycolor1 - 1];
+            // even when the accessory id is 0, so a stored colour of 0 is held to entry 0.
+            this.pictureColorAcc1.BackColor = c_AccPalette[Math.Max(((Player)this.m_CurrentPlayer).m_accessorycolor1 - 1, 0)];
             // The colour swatch shows only when an accessory is chosen; id 0 means no accessory.
             this.pictureColorAcc1.Visible = ((Player)this.m_CurrentPlayer).m_accessoryid1 != 0;
             this.domainAccessory2.SelectedIndex = ((Player)this.m_CurrentPlayer).m_accessoryid2;
-            this.pictureColorAcc2.BackColor = c_AccPalette[((Player)this.m_CurrentPlayer).m_accessorycolor2 - 1];
+            this.pictureColorAcc2.BackColor = c_AccPalette[Math.Max(((Player)this.m_CurrentPlayer).m_accessorycolor2 - 1, 0)];
             this.pictureColorAcc2.Visible = ((Player)this.m_CurrentPlayer).m_accessoryid2 != 0;
             this.domainAccessory3.SelectedIndex = ((Player)this.m_CurrentPlayer).m_accessoryid3;
-            this.pictureColorAcc3.BackColor = c_AccPalette[((Player)this.m_CurrentPlayer).m_accessorycolor3 - 1];
+            this.pictureColorAcc3.BackColor = c_AccPalette[Math.Max(((Player)this.m_CurrentPlayer).m_accessorycolor3 - 1, 0)];
             this.pictureColorAcc3.Visible = ((Player)this.m_CurrentPlayer).m_accessoryid3 != 0;
             this.domainAccessory4.SelectedIndex = ((Player)this.m_CurrentPlayer).m_accessoryid4;
-            this.pictureColorAcc4.BackColor = c_AccPalette[((Player)this.m_CurrentPlayer).m_accessorycolor4 - 1];
+            this.pictureColorAcc4.BackColor = c_AccPalette[Math.Max(((Player)this.m_CurrentPlayer).m_accessorycolor4 - 1, 0)];
             this.pictureColorAcc4.Visible = ((Player)this.m_CurrentPlayer).m_accessoryid4 != 0;
             this.domainAccessory5.SelectedIndex = ((Player)this.m_CurrentPlayer).m_accessoryid5;
-            this.pictureColorAcc5.BackColor = c_AccPalette[((Player)this.m_CurrentPlayer).m_accessorycolor5 - 1];
+            this.pictureColorAcc5.BackColor = c_AccPalette[Math.Max(((Player)this.m_CurrentPlayer).m_accessorycolor5 - 1, 0)];
             this.pictureColorAcc5.Visible = ((Player)this.m_CurrentPlayer).m_accessoryid5 != 0;
             this.numericShoes.Value = ((Player)this.m_CurrentPlayer).m_shoecolor;
             this.viewer2DShoes.Picture = Shoes.GetShoes(((Player)this.m_CurrentPlayer).m_shoecolor);
