@@ -181,27 +181,27 @@ namespace ManagerMaster08
                 }
                 
 				if(numericGoalkeeperSkills.Value + diff < 100)
-				    numericGoalkeeperSkills.Value += diff;
+				    numericGoalkeeperSkills.Value = Math.Max(numericGoalkeeperSkills.Value + diff, numericGoalkeeperSkills.Minimum);
 				else
 				    numericGoalkeeperSkills.Value = 99;
 				    
 				if(numericDefensiveSkills.Value + diff < 100)
-				    numericDefensiveSkills.Value += diff;
+				    numericDefensiveSkills.Value = Math.Max(numericDefensiveSkills.Value + diff, numericDefensiveSkills.Minimum);
 				else
 				    numericDefensiveSkills.Value = 99;
 				    
 				if(numericMidfielderSkills.Value + diff < 100)
-				    numericMidfielderSkills.Value += diff;
+				    numericMidfielderSkills.Value = Math.Max(numericMidfielderSkills.Value + diff, numericMidfielderSkills.Minimum);
 				else
 				    numericMidfielderSkills.Value = 99;
 				    
 				if(numericAttackingSkills.Value + diff < 100)
-				    numericAttackingSkills.Value += diff;
+				    numericAttackingSkills.Value = Math.Max(numericAttackingSkills.Value + diff, numericAttackingSkills.Minimum);
 				else
 				    numericAttackingSkills.Value = 99;
 				    
 				if(numericPhysicalSkills.Value + diff < 100)
-				    numericPhysicalSkills.Value += diff;
+				    numericPhysicalSkills.Value = Math.Max(numericPhysicalSkills.Value + diff, numericPhysicalSkills.Minimum);
 				else
 				    numericPhysicalSkills.Value = 99;				    
 				
