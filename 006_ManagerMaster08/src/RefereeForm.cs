@@ -286,6 +286,8 @@ namespace ManagerMaster08
 
 		private void comboBoxCountryReferee_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if (comboBoxCountryReferee.SelectedItem == null)
+				return;
 			m_CurrentReferee.m_nationality = ((Country)comboBoxCountryReferee.SelectedItem).Id;
 			m_CurrentReferee.m_Country = FifaEnvironment.Countries.SearchCountry(m_CurrentReferee.m_nationality);
 		}
