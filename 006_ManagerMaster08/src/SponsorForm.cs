@@ -418,7 +418,9 @@ namespace ManagerMaster08
         {
             var answer = m_CurrentSponsor.SetLogo(bitmap);
 
-            LoadSponsor(m_CurrentSponsor);
+            var sponsor = m_CurrentSponsor;
+            m_CurrentSponsor = null;
+            LoadSponsor(sponsor);
 
             return answer;
         }
@@ -434,7 +436,9 @@ namespace ManagerMaster08
         {
             var answer = m_CurrentSponsor.DeleteLogo();
 
-            LoadSponsor(m_CurrentSponsor);
+            var sponsor = m_CurrentSponsor;
+            m_CurrentSponsor = null;
+            LoadSponsor(sponsor);
 
             return answer;
         }
