@@ -235,6 +235,7 @@ namespace SoundMaster
         // names with ".." cannot write elsewhere on disk.
         if (!targetPath.StartsWith(baseFolder, StringComparison.OrdinalIgnoreCase))
           return;
+        Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
         FileStream fileStream = File.Create(targetPath);
         int size = 2048;
         byte[] data = new byte[2048];
@@ -469,7 +470,7 @@ namespace SoundMaster
       // A stale index left over from a longer list is reset so the wrap check below can still end
       // the loop.
       if (m_CurrentSearchIndex >= count)
-        m_CurrentSearchIndex = 0;
+        m_CurrentSearchIndex = count - 1;
       // The search starts just after the last hit, so repeating it cycles through every target
       // that ends with the same name.
       sIndex++;
