@@ -134,6 +134,12 @@ namespace Tests
 			Assert.Equal(new[] { 8, 3, 1, 1, 9, 7 }, new[] { transfer.KeyField[0], transfer.IntField[0], transfer.IntField[1], prestige.KeyField[0], prestige.IntField[0], prestige.IntField[1] });
 			Assert.Equal(3, FifaEnvironment.Fixtures.Count);
 			Assert.Equal(8, FifaEnvironment.Players.Count);
+
+			// A player whose asset id is 0 gets no rows, and no row is left over after the others.
+			Get<CareerPlayer>(FifaEnvironment.Players, 2).m_assetid = 0;
+			SaveAndReopen();
+			Assert.Equal(7, FifaEnvironment.Players.Count);
+			Assert.Null(FifaEnvironment.Players.SearchId(2));
 		}
 
 		[Fact]

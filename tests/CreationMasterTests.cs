@@ -210,6 +210,10 @@ namespace Tests
 			Assert.Equal(Color.Maroon.ToArgb(), Pixel(stadium.GetCovmap(1)).ToArgb());
 			Quiet(() => Assert.True((bool)Ui.Call(shadow, "Remove")));
 			Assert.Null(FifaEnvironment.GetFileFromZdata("covmap-1-1.fsh"));
+			// Sunset reads its cover map from slot 0, and an imported one goes there.
+			Ui.Answering(() => Get<RadioButton>(form, "radioModelSunset").Checked = true);
+			Quiet(() => Assert.True((bool)Ui.Call(shadow, "ImportImage", GameFolder.Png(m_Work, "sunset.png", Color.Navy))));
+			Quiet(() => Assert.Equal(Color.Navy.ToArgb(), Pixel(stadium.GetCovmap(4)).ToArgb()));
 			Quiet(() => Get<CheckBox>(form, "checkModelClearDay").Checked = false);
 			Assert.False(stadium.m_hasclearday);
 			Assert.False(Get<RadioButton>(form, "radioModelClearDay").Enabled);
@@ -281,6 +285,8 @@ namespace Tests
 			Assert.Equal(Color.Orange.ToArgb(), Pixel(ArmBand.GetArmBand().GetBitmap(0)).ToArgb());
 
 			Tab(form, "tabControlAccessories", "pageKits");
+			// Before a kit is chosen a colour box opens nothing.
+			Quiet(() => Ui.Click(form, "pictureJerseyColor1_Click"));
 			Viewer2D texture = Get<Viewer2D>(form, "viewer2DKitTexture");
 			Quiet(() => Get<RadioButton>(form, "radioTrainingKit").Checked = true);
 			Assert.Equal(6, Get<Kit>(form, "m_CurrentKit").Id);
@@ -588,6 +594,15 @@ namespace Tests
 			Assert.Equal(23, fullback.m_jerseynumber);
 			Assert.Equal(2014, fullback.m_yearcontractvalidtil);
 			Assert.Equal(new[] { "23", "2014" }, new[] { roster.Items[1].SubItems[0].Text, roster.Items[1].SubItems[3].Text });
+			// A click beside the rows clears the selection; the boxes still edit the player shown.
+			Quiet(() =>
+			{
+				roster.Items[1].Selected = false;
+				Get<ComboBox>(form, "comboRosterNumber").SelectedItem = "24";
+				Get<NumericUpDown>(form, "numericRosterYear").Value = 2015;
+				roster.Items[1].Selected = true;
+			});
+			Assert.Equal(new[] { 24, 2015 }, new[] { fullback.m_jerseynumber, fullback.m_yearcontractvalidtil });
 
 			// The available players of team 2 become the transfer target.
 			PickUpControl filter = Get<PickUpControl>(form, "pickUpAvailablePlayers");

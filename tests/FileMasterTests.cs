@@ -268,6 +268,8 @@ namespace Tests
 			Ui.Click(m_Form, "menuPaste_Click");
 			Assert.False(File.Exists(Path.Combine(m_Loose, "Copy of a.txt")));
 			Assert.True(File.Exists(Path.Combine(m_Game.Data, "Copy of a.txt")));
+			// The cut files have moved, so a second paste has nothing left to paste.
+			Assert.Single(Ui.Answering(() => Ui.Click(m_Form, "menuPaste_Click"), DialogResult.OK));
 
 			Select("listDir", "Copy of a.txt");
 			Ui.Click(m_Form, "menuDelete_Click_1");

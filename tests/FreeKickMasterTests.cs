@@ -145,6 +145,9 @@ namespace Tests
 
 			Ui.Answering(() => Ui.Click(m_Form, "menuClose_Click"), DialogResult.Cancel);
 			Assert.True(Ui.Get<bool>(m_Form, "m_OpenFileFlag"));
+			// Cancel on Open's save question opens no folder and keeps the edit.
+			Assert.Single(Ui.Answering(() => Ui.Click(m_Form, "menuOpen_Click"), DialogResult.Cancel, DialogResult.OK));
+			Assert.Equal(7m, Ui.Get<NumericUpDown>(m_Form, "numericMovementX").Value);
 			Ui.Answering(() => Ui.Click(m_Form, "menuClose_Click"), DialogResult.No);
 			Assert.False(Ui.Get<bool>(m_Form, "m_OpenFileFlag"));
 			Assert.Equal(before, File.ReadAllBytes(file));

@@ -177,6 +177,8 @@ namespace Tests
 		public void PlayerIdentityLookProfileTraitsAndSkills()
 		{
 			PlayerForm page = Page<PlayerForm>(1, "m_PlayerForm");
+			// A stored accessory colour of 0 is shown as the first colour.
+			((Player)FifaEnvironment.Players.SearchId(4)).m_accessorycolor2 = 0;
 			Select(Picker(page), 4);
 			CareerPlayer steve = page.m_CurrentPlayer;
 			Get<TextBox>(page, "textSurname").Text = "Strike";
@@ -210,6 +212,12 @@ namespace Tests
 			Assert.Equal(new object[] { "Strike", "STRIKE", 2, 185, 1, 2, 4, 36, 3, true, 80, tackling }, new object[] { steve.m_surname, steve.m_jerseyname,
 				steve.m_nationality, steve.m_height, steve.m_sleevelength, steve.m_accessoryid1, steve.m_accessorycolor1, steve.m_retirementage,
 				steve.m_internationalreputation, steve.m_leadership, steve.m_reflexes, steve.m_tackling });
+
+			// An overall far below a group's mean holds that group at its lowest.
+			page = Page<PlayerForm>(1, "m_PlayerForm");
+			Select(Picker(page), 4);
+			Get<NumericUpDown>(page, "numericRandomize").Value = 1;
+			Assert.Equal(0, Get<NumericUpDown>(page, "numericGoalkeeperSkills").Value);
 		}
 
 		[Fact]
@@ -311,7 +319,11 @@ namespace Tests
 			Ui.Call(Picker(referees), "Clone");
 			Assert.Equal(3, FifaEnvironment.Referees.Count);
 			Ui.Call(Picker(referees), "Delete");
+			// A referee of no known country clears the country box.
+			Select(Picker(referees), referee.Id);
+			((Referee)FifaEnvironment.Referees.SearchId(1)).m_Country = null;
 			Select(Picker(referees), 1);
+			Assert.Null(Get<ComboBox>(referees, "comboBoxCountryReferee").SelectedItem);
 			Assert.True(Import(referees, "viewer2DFaceTexture", Color.Pink));
 			Get<CheckBox>(referees, "checkShow3D").Checked = true;
 			Assert.NotNull(Get<Viewer3D>(referees, "viewer3D").CurrentFile);
