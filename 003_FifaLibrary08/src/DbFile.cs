@@ -160,13 +160,9 @@ namespace FifaLibrary08
             return OK;
         }
 
-        /// <summary>
-        /// OpenOrCreate does not truncate. If the existing file is longer than the new layout, its
-        /// old trailing bytes stay after the written data.
-        /// </summary>
         public bool Save(string fileName)
         {
-            FileStream fileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write);
             BinaryWriter binaryWriter = new BinaryWriter(fileStream);
 
             if (m_ProgressBar != null)

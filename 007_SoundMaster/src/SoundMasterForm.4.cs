@@ -205,9 +205,7 @@ namespace SoundMaster
 				string asfName = fileRadix + ".asf";
 				string wavName = fileRadix + ".wav";
 
-				// OpenOrCreate does not truncate, so if an older, longer file with this name is
-				// still there, its tail stays after the new data.
-				FileStream outFileStream = new FileStream(m_LaunchDir + @"\" + asfName, FileMode.OpenOrCreate, FileAccess.Write);
+				FileStream outFileStream = new FileStream(m_LaunchDir + @"\" + asfName, FileMode.Create, FileAccess.Write);
 				BinaryWriter outStream = new BinaryWriter(outFileStream);
 
 				Sound currSound = (Sound) m_CommentarySounds[i];
