@@ -18,8 +18,8 @@ namespace FifaLibrary08 {
             TableDescriptor teamsTableDescriptor = fifaDb.Table[TI.teams].TableDescriptor;
 
             // The range of the teams adboardid field.
-            this.MinId = teamsTableDescriptor.MinValues[2];
-            this.MaxId = teamsTableDescriptor.MaxValues[2];
+            this.MinId = teamsTableDescriptor.MinValues[FI.teams_adboard];
+            this.MaxId = teamsTableDescriptor.MaxValues[FI.teams_adboard];
 
             this.Clear();
 

@@ -9,8 +9,7 @@ namespace FifaLibrary08 {
 
         // Returns a string containing the name of the ArmBand file (to1_s.fsh)
         public static string ArmBandFileName() {
-            string result = "to1_s.fsh";
-            return result;
+            return "to1_s.fsh";
         }
 
         // Returns the fsh of the ArmBand

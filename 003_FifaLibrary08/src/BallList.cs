@@ -18,8 +18,8 @@ namespace FifaLibrary08 {
             TableDescriptor teamsTableDescriptor = fifaDb.Table[TI.teams].TableDescriptor;
 
             // The range of the teams balltype field.
-            this.MinId = teamsTableDescriptor.MinValues[1];
-            this.MaxId = teamsTableDescriptor.MaxValues[1];
+            this.MinId = teamsTableDescriptor.MinValues[FI.teams_balltype];
+            this.MaxId = teamsTableDescriptor.MaxValues[FI.teams_balltype];
 
             this.Clear();
 

@@ -120,12 +120,12 @@ namespace FifaLibrary08
             int teamKey;
             int playerKey;
 
-            for (int i = 0; i < (int)t.NRecords; i++)
+            for (int i = 0; i < t.NRecords; i++)
             {
                 Record r = t.Records[i];
 
                 // Key field 0 is the team id and key field 1 is the player id.
-                teamKey = (int)r.KeyField[0];
+                teamKey = r.KeyField[0];
 
                 Team u;
                 // The hidden team is not in the list, so it has to be matched by id before
@@ -144,7 +144,7 @@ namespace FifaLibrary08
                     }
                 }
 
-                playerKey = (int)r.KeyField[1];
+                playerKey = r.KeyField[1];
                 Player v = (Player)FifaEnvironment.Players.SearchId(playerKey);
                 if (v == null)
                 {
@@ -176,7 +176,7 @@ namespace FifaLibrary08
             {
                 Record r = t.Records[i];
 
-                int teamKey = (int)r.KeyField[0];
+                int teamKey = r.KeyField[0];
                 // Prestige rows for teams that are not in the list are ignored.
                 CareerTeam team = (CareerTeam)SearchId(teamKey);
                 if (team != null)

@@ -182,8 +182,8 @@ namespace FifaLibrary08
         /// <returns>a Bitmap</returns>
         public Bitmap GetMap()
         {
-            string fshname = MapBaseFileName() + ".big";
-            return FifaEnvironment.GetBmpFromGui(fshname);
+            string bigName = MapBaseFileName() + ".big";
+            return FifaEnvironment.GetBmpFromGui(bigName);
         }
 
         /// <summary>
@@ -260,8 +260,8 @@ namespace FifaLibrary08
             // Tests the id directly; BannerBaseFileName would return null for the same case.
             if (m_NationalTeamId != 0)
             {
-                string fshname = BannerBaseFileName() + ".big";
-                return FifaEnvironment.GetBmpFromGui(fshname);
+                string bigName = BannerBaseFileName() + ".big";
+                return FifaEnvironment.GetBmpFromGui(bigName);
             }
             else
             {
@@ -352,8 +352,8 @@ namespace FifaLibrary08
             {
                 // Builds the same path as BgBannerBaseFileName inline; the two must stay in step.
                 string fileName = "bg" + m_NationalTeamId;
-                string fshname = "data/gui/assets/banners/" + fileName + ".big";
-                return FifaEnvironment.GetBmpFromGui(fshname);
+                string bigName = "data/gui/assets/banners/" + fileName + ".big";
+                return FifaEnvironment.GetBmpFromGui(bigName);
             }
             else
             {

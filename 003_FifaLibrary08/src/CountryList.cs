@@ -20,8 +20,8 @@ namespace FifaLibrary08
         {
             // Country ids share the range of the leagues country column.
             TableDescriptor leagues = fifaDbFile.Table[TI.leagues].TableDescriptor;
-            MinId = leagues.MinValues[1];
-            MaxId = leagues.MaxValues[1];
+            MinId = leagues.MinValues[FI.leagues_countryid];
+            MaxId = leagues.MaxValues[FI.leagues_countryid];
             Clear();
 
             Table t = fifaDbFile.Table[TI.country];

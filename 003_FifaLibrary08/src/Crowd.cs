@@ -53,9 +53,7 @@ namespace FifaLibrary08 {
 
 
         public static string CrowdFileName(ECrowdQuantity crowdQuantity, int weather, int color) {
-            string result = CrowdPrefix(crowdQuantity) + weather + "_" + color + ".fsh";
-
-            return result;
+            return CrowdPrefix(crowdQuantity) + weather + "_" + color + ".fsh";
         }
 
 
@@ -106,8 +104,7 @@ namespace FifaLibrary08 {
 
 
         public static int ComputeCrowdId(ECrowdQuantity crowdQuantity, int weather, int color) {
-            int result = (int)crowdQuantity * 100 + weather * 10 + color;
-            return result;
+            return (int)crowdQuantity * 100 + weather * 10 + color;
         }
 
 

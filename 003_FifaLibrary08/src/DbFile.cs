@@ -141,10 +141,8 @@ namespace FifaLibrary08
                     m_ProgressBar.Value = i;
 
                 m_Table[i] = new Table(m_TableDescriptor[i]);
-                Boolean tOK = m_Table[i].Load(binaryReader, m_PtrToTable[i]);
-
                 // record boolean variable in case of failure in reading table number i
-                OK &= tOK;
+                OK &= m_Table[i].Load(binaryReader, m_PtrToTable[i]);
             }
         if (m_ProgressBar != null)
                 m_ProgressBar.Value = 0;
@@ -236,7 +234,7 @@ namespace FifaLibrary08
                 baseString += m_Table[i].Size;
                 baseString = FifaUtil.RoundUp4(baseString);
             }
-            baseString += SizeTableDecriptorPartII();
+            baseString += SizeTableDescriptorPartII();
             return baseString;
         }
 
@@ -246,13 +244,13 @@ namespace FifaLibrary08
         /// </summary>
         private int ComputeBasePartII()
         {
-            int baseString = m_PtrToTable[0];
+            int basePartII = m_PtrToTable[0];
             for (int i = 0; i < m_NTables; i++)
             {
-                baseString += m_Table[i].Size;
-                baseString = FifaUtil.RoundUp4(baseString);
+                basePartII += m_Table[i].Size;
+                basePartII = FifaUtil.RoundUp4(basePartII);
             }
-            return baseString;
+            return basePartII;
         }
 
         /// <summary>
@@ -263,24 +261,24 @@ namespace FifaLibrary08
         {
             // This function is necessary to set new values of the PtrToTable pointers computing
             // the sizes of the tables. This only makes sense after having modified the table records.
-            int stringPtr = m_PtrToTable[0];
+            int tablePtr = m_PtrToTable[0];
 
             for (int i = 0; i < m_NTables; i++)
             {
-                m_PtrToTable[i] = stringPtr;
-                stringPtr += m_Table[i].Size;
-                stringPtr = FifaUtil.RoundUp4(stringPtr);
+                m_PtrToTable[i] = tablePtr;
+                tablePtr += m_Table[i].Size;
+                tablePtr = FifaUtil.RoundUp4(tablePtr);
 
             }
 
-            return stringPtr;
+            return tablePtr;
         }
 
         /// <summary>
         /// This assumes the last descriptor's last column name is the highest string in part II. It
         /// also needs at least one table and one column, or the indexes go to -1.
         /// </summary>
-        private Int32 SizeTableDecriptorPartII()
+        private Int32 SizeTableDescriptorPartII()
         {
             // The size of the PartII (PtrToColumnName areas) is given by the offset of the
             // last column name of the last TableDescriptor plus the size of that string.

@@ -99,8 +99,8 @@ namespace FifaLibrary08
 				}
 			}
 
-			int integer = br.ReadInt32();
-			if (integer != -1)
+			int endMarker = br.ReadInt32();
+			if (endMarker != -1)
 			{
 				br.Close();
 				fs.Close();
@@ -133,10 +133,10 @@ namespace FifaLibrary08
 				}
 			}
 
-			integer = br.ReadInt32();
+			endMarker = br.ReadInt32();
 			br.Close();
 			fs.Close();
-			return integer == -1;
+			return endMarker == -1;
 		}
 
 		public bool Save()
@@ -339,11 +339,11 @@ namespace FifaLibrary08
 		public bool IsArchivedFilePresent(string fileName)
 		{
 			int hash = FifaUtil.ComputeHash(fileName);
-			for (int iindex = m_NBigFiles - 1; iindex >= 0; iindex--)
+			for (int bigId = m_NBigFiles - 1; bigId >= 0; bigId--)
 			{
-				for (int i = 0; i < m_JaggedFatEntries[iindex].Length; i++)
+				for (int i = 0; i < m_JaggedFatEntries[bigId].Length; i++)
 				{
-					if (hash == m_JaggedFatEntries[iindex][i].Hash)
+					if (hash == m_JaggedFatEntries[bigId][i].Hash)
 					{
 						return true;
 					}
@@ -354,11 +354,11 @@ namespace FifaLibrary08
 
 		public bool IsArchivedFilePresent(int hash, int minBigFileNumber, int maxBigFileNumber)
 		{
-			for (int iindex = minBigFileNumber; iindex <= maxBigFileNumber; iindex++)
+			for (int bigId = minBigFileNumber; bigId <= maxBigFileNumber; bigId++)
 			{
-				for (int i = 0; i < m_JaggedFatEntries[iindex].Length; i++)
+				for (int i = 0; i < m_JaggedFatEntries[bigId].Length; i++)
 				{
-					if (hash == m_JaggedFatEntries[iindex][i].Hash)
+					if (hash == m_JaggedFatEntries[bigId][i].Hash)
 					{
 						return true;
 					}
@@ -370,14 +370,14 @@ namespace FifaLibrary08
 		public FifaFile GetArchivedFile(string fileName)
 		{
 			int hash = FifaUtil.ComputeHash(fileName);
-			for (int iindex = m_NBigFiles - 1; iindex >= 0; iindex--)
+			for (int bigId = m_NBigFiles - 1; bigId >= 0; bigId--)
 			{
-				for (int i = 0; i < m_JaggedFatEntries[iindex].Length; i++)
+				for (int i = 0; i < m_JaggedFatEntries[bigId].Length; i++)
 				{
-					FatEntry fatEntry = m_JaggedFatEntries[iindex][i];
+					FatEntry fatEntry = m_JaggedFatEntries[bigId][i];
 					if (hash == fatEntry.Hash)
 					{
-						string bigFileName = Path.GetDirectoryName(m_FatName) + "\\" + m_BigFileNames[iindex];
+						string bigFileName = Path.GetDirectoryName(m_FatName) + "\\" + m_BigFileNames[bigId];
 						FifaBigFile bigFile = new FifaBigFile(bigFileName);
 						if (bigFile != null)
 						{
@@ -396,14 +396,14 @@ namespace FifaLibrary08
 		public FifaBigFile GetArchivingBigFile(string fileName)
 		{
 			int hash = FifaUtil.ComputeHash(fileName);
-			for (int iindex = m_NBigFiles - 1; iindex >= 1; iindex--)
+			for (int bigId = m_NBigFiles - 1; bigId >= 1; bigId--)
 			{
-				for (int i = 0; i < m_JaggedFatEntries[iindex].Length; i++)
+				for (int i = 0; i < m_JaggedFatEntries[bigId].Length; i++)
 				{
-					FatEntry fatEntry = m_JaggedFatEntries[iindex][i];
+					FatEntry fatEntry = m_JaggedFatEntries[bigId][i];
 					if (hash == fatEntry.Hash)
 					{
-						string bigFileName = Path.GetDirectoryName(m_FatName) + "\\" + m_BigFileNames[iindex];
+						string bigFileName = Path.GetDirectoryName(m_FatName) + "\\" + m_BigFileNames[bigId];
 						FifaBigFile bigFile = new FifaBigFile(bigFileName);
 						if (bigFile != null)
 						{
@@ -435,8 +435,7 @@ namespace FifaLibrary08
 				}
 				else
 				{
-					 bigFile = CreateNewBigFile(m_BigFileNames[i]);
-					return bigFile;
+					return CreateNewBigFile(m_BigFileNames[i]);
 				}
 			}
 			return null;
@@ -448,37 +447,36 @@ namespace FifaLibrary08
 			FileStream fs = new FileStream(bigFileName, FileMode.Create, FileAccess.Write);
 			fs.WriteByte(0);
 			fs.Close();
-			FifaBigFile bigFile = new FifaBigFile(bigFileName);
-			return bigFile;
+			return new FifaBigFile(bigFileName);
 		}
 
 		public FifaBigFile SetDefaultZdata(int zdataNumber)
 		{
 			string defaultZdataName = "zdata_" + zdataNumber.ToString("D2") + ".big";
 			string defaultZdataFileName = Path.GetDirectoryName(m_FatName) + "\\" + defaultZdataName;
-			m_DeafultZdataFileName = defaultZdataFileName;
+			m_DefaultZdataFileName = defaultZdataFileName;
 			if (File.Exists(defaultZdataFileName))
 			{
-				m_DeafultZdataFile = new FifaBigFile(m_DeafultZdataFileName);
+				m_DefaultZdataFile = new FifaBigFile(m_DefaultZdataFileName);
 			}
 			else
 			{
-				m_DeafultZdataFile = CreateNewBigFile(defaultZdataName);
+				m_DefaultZdataFile = CreateNewBigFile(defaultZdataName);
 			}
-			return m_DeafultZdataFile;
+			return m_DefaultZdataFile;
 		}
 
 		public void ResetDefaultZdata()
 		{
-			m_DeafultZdataFile = null;
+			m_DefaultZdataFile = null;
 		}
 
 		public bool ImportFileAs(string fileName, string archivedName, bool delete, bool isToCompress)
 		{
 			FifaBigFile bigFile;
-			if (m_DeafultZdataFile != null)
+			if (m_DefaultZdataFile != null)
 			{
-				bigFile = m_DeafultZdataFile;
+				bigFile = m_DefaultZdataFile;
 			}
 			else
 			{
@@ -498,9 +496,9 @@ namespace FifaLibrary08
 			bh.Save();
 			UpdateBig(bigFile);
 			Save();
-			if (m_DeafultZdataFileName != null)
+			if (m_DefaultZdataFileName != null)
 			{
-				m_DeafultZdataFile = new FifaBigFile(m_DeafultZdataFileName);
+				m_DefaultZdataFile = new FifaBigFile(m_DefaultZdataFileName);
 			}
 			Load(m_FatName);
 			if (delete)
@@ -530,9 +528,9 @@ namespace FifaLibrary08
 			bh.Save();
 			UpdateBig(bigFile);
 			Save();
-			if (Path.GetFileName(m_DeafultZdataFileName) == bigFile.Name)
+			if (Path.GetFileName(m_DefaultZdataFileName) == bigFile.Name)
 			{
-				m_DeafultZdataFile = new FifaBigFile(m_DeafultZdataFileName);
+				m_DefaultZdataFile = new FifaBigFile(m_DefaultZdataFileName);
 			}
 			Load(m_FatName);
 			return true;
@@ -657,8 +655,8 @@ namespace FifaLibrary08
 
 					if (teamList != null)
 					{
-						string headO = "t122__*.fsh";
-						foreach (string fileName in bigFiles[bigId1].GetArchivedFileNames(headO))
+						string logoPattern = "t122__*.fsh";
+						foreach (string fileName in bigFiles[bigId1].GetArchivedFileNames(logoPattern))
 						{
 							int id = Team.GetIdFromLogoFileName(fileName);
 							if (id > 0)
@@ -700,8 +698,8 @@ namespace FifaLibrary08
 		private int m_NFiles;
 		private int m_MinZdata = 44;
 
-		private FifaBigFile m_DeafultZdataFile = null;
-		private string m_DeafultZdataFileName = null;
+		private FifaBigFile m_DefaultZdataFile = null;
+		private string m_DefaultZdataFileName = null;
 
 		private FatEntry[][] m_JaggedFatEntries;
 	}

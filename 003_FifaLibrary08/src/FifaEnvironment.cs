@@ -589,8 +589,7 @@ namespace FifaLibrary08
                         string fullPath = m_DataDir + "\\" + fileName;
                         if (File.Exists(fullPath))
                         {
-                                FifaFile fifaFile = new FifaFile(fullPath, false);
-                                return fifaFile;
+                                return new FifaFile(fullPath, false);
                         }
 
                         return m_FatFile.GetArchivedFile(fileName);
@@ -794,10 +793,10 @@ namespace FifaLibrary08
                         }
                         // A loose copy under data is deleted in preference to the archived one.
                         // The archived file remains and becomes visible again.
-                        string fileName2 = m_DataDir + "\\" + fileName;
-                        if (File.Exists(fileName2))
+                        string fullPath = m_DataDir + "\\" + fileName;
+                        if (File.Exists(fullPath))
                         {
-                                File.Delete(fileName2);
+                                File.Delete(fullPath);
                                 return true;
                         }
                         return m_FatFile.DeleteFile(fileName);
@@ -1011,29 +1010,29 @@ namespace FifaLibrary08
                         FifaBigFile bigFile = null;
                         // A loose file under the root directory takes precedence over the same
                         // path inside the gui .big archives.
-                        string BigFileName = m_RootDir + "\\" + bigFileName;
-                        if (File.Exists(BigFileName))
+                        string looseFilePath = m_RootDir + "\\" + bigFileName;
+                        if (File.Exists(looseFilePath))
                         {
-                                bigFile = new FifaBigFile(BigFileName);
+                                bigFile = new FifaBigFile(looseFilePath);
                         }
                         else
                         {
-                                FifaBigFile bigKitFile;
+                                FifaBigFile guiArchive;
                                 // The archive is chosen by name: "assetCmn" must be tested before
                                 // "assets", because "assetCmn" does not contain "assets" but later
                                 // checks match substrings. Anything else goes to gui.big.
                                 if (bigFileName.Contains("assetCmn"))
-                                        bigKitFile = m_AssetCmnBigFile;
+                                        guiArchive = m_AssetCmnBigFile;
                                 else if (bigFileName.Contains("assets"))
-                                        bigKitFile = m_AssetsBigFile;
+                                        guiArchive = m_AssetsBigFile;
                                 else
-                                        bigKitFile = m_GuiBigFile;
-                                if (bigKitFile == null)
+                                        guiArchive = m_GuiBigFile;
+                                if (guiArchive == null)
                                 {
                                         m_UserMessages.ShowMessage(5058);
                                         return null;
                                 }
-                                FifaFile file = bigKitFile.GetArchivedFile(bigFileName);
+                                FifaFile file = guiArchive.GetArchivedFile(bigFileName);
                                 if (file != null)
                                         bigFile = new FifaBigFile(file);
                         }
@@ -1420,8 +1419,7 @@ namespace FifaLibrary08
                         // multiplier value allows only the exact size.
                         if (bitmap.Width != width || bitmap.Height != height)
                         {
-                                int multy = sizeMultiplier;
-                                switch (multy)
+                                switch (sizeMultiplier)
                                 {
                                         case 1:
                                                 width += width / 2;
