@@ -10,8 +10,7 @@ namespace FifaLibrary08 {
         // Returns a string containing the name of the Gloves file (i.e. t234__#.fsh)
         public static string GlovesFileName(int id)
 		{
-            string result = "t234__" + id + ".fsh";
-			return result;
+			return "t234__" + id + ".fsh";
 		}
 
         // Returns an image containing the bitmap of the Gloves

@@ -96,8 +96,7 @@ namespace FifaLibrary08 {
         }
 
         public static int ComputeGrassId(int pitchsurroundcode, int weather, int stadiumcondition, int snow) {
-            int result = pitchsurroundcode * 1000 + weather * 100 + stadiumcondition * 10 + snow;
-            return result;
+            return pitchsurroundcode * 1000 + weather * 100 + stadiumcondition * 10 + snow;
         }
 
         #endregion Static Methods

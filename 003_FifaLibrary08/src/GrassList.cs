@@ -16,8 +16,8 @@ namespace FifaLibrary08 {
         public void Load(DbFile fifaDb, FatFile fatFile) {
             TableDescriptor stadiumsTableDescriptor = fifaDb.Table[TI.stadiums].TableDescriptor;
 
-            this.MinId = stadiumsTableDescriptor.MinValues[8];
-            this.MaxId = stadiumsTableDescriptor.MaxValues[8];
+            this.MinId = stadiumsTableDescriptor.MinValues[FI.stadiums_pitchsurroundcode];
+            this.MaxId = stadiumsTableDescriptor.MaxValues[FI.stadiums_pitchsurroundcode];
 
             // Each pitch code has 6 weathers x 4 conditions x 2 snow states, which is 48 possible
             // files. For example, codes 0..2 give a capacity of 144.
@@ -31,9 +31,9 @@ namespace FifaLibrary08 {
                             // Same packing as Grass.ComputeGrassId. Each part stays below 10, so
                             // the id decodes back digit by digit.
                             int id = pitchsurroundcode * 1000 + weather * 100 + stadiumcondition * 10 + snow;
-                            string filenameNet = Grass.GrassFileName(pitchsurroundcode, weather, stadiumcondition, snow);
+                            string filenameGrass = Grass.GrassFileName(pitchsurroundcode, weather, stadiumcondition, snow);
 
-                            if (fatFile.IsArchivedFilePresent(filenameNet)) {
+                            if (fatFile.IsArchivedFilePresent(filenameGrass)) {
                                 // The grass file was found. Let's create it.
                                 Grass grass = new Grass(id);
                                 this.Add(grass);

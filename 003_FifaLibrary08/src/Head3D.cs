@@ -98,11 +98,11 @@ namespace FifaLibrary08
 
                     // Offset to hair model
                     int offset = filesize + 64 + 196;
-                    int hairless = br.ReadInt32();
+                    int hasHair = br.ReadInt32();
                     int hair_offset = 0;
                     // Only a flag of exactly 1 means a hair offset follows. Any other value leaves
                     // hair_offset at 0 and loads no hair.
-                    if (hairless == 1)
+                    if (hasHair == 1)
                     {
                         // The hair model starts at the read word plus 220 (64 + 156); a word of
                         // 2000 gives 2220.
@@ -119,14 +119,14 @@ namespace FifaLibrary08
                         offset -= 40;
                     }
 
-                    m_Face3D = new Model3D(br, (int)offset, true);
+                    m_Face3D = new Model3D(br, offset, true);
                     // Face and hair get the same (0, 100, 0) shift, so they stay aligned with each
                     // other in the .x file.
                     m_Face3D.OffsetVertex(0, 100, 0);
 
                     if (hair_offset != 0)
                     {
-                        m_Hair3D = new Model3D(br, (int)hair_offset, true);
+                        m_Hair3D = new Model3D(br, hair_offset, true);
                         m_Hair3D.OffsetVertex(0, 100, 0);
                     }
 
@@ -187,7 +187,7 @@ namespace FifaLibrary08
                     offset -= 40;
                 }
 
-                m_Face3D = new Model3D(br, (int)offset, true);
+                m_Face3D = new Model3D(br, offset, true);
                 m_Face3D.OffsetVertex(0, 100, 0);
 
                 break;
@@ -235,12 +235,11 @@ namespace FifaLibrary08
                     }
 
                     // Offset to hair model
-                    int hair_offset = 0;
                     // Generic hair files give the hair offset directly in the fourth word, with no
                     // flag word before it.
-                    hair_offset = br.ReadInt32() + 64 + 156;
+                    int hair_offset = br.ReadInt32() + 64 + 156;
 
-                    m_Hair3D = new Model3D(br, (int)hair_offset, true);
+                    m_Hair3D = new Model3D(br, hair_offset, true);
 
                     m_Hair3D.OffsetVertex(0, 100, 0);
 

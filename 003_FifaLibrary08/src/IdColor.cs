@@ -17,7 +17,7 @@ namespace FifaLibrary08
         public IdColor(Record r)
             : base(r.KeyField[0])
         {
-            m_Color = Color.FromArgb(r.GetAndCheckIntField(0), r.GetAndCheckIntField(2), r.GetAndCheckIntField(1));
+            m_Color = Color.FromArgb(r.GetAndCheckIntField(FI.coloridtorgb_red), r.GetAndCheckIntField(FI.coloridtorgb_green), r.GetAndCheckIntField(FI.coloridtorgb_blue));
         }
     }
 }

@@ -19,8 +19,8 @@ namespace FifaLibrary08 {
             TableDescriptor teamKitsTableDescriptor = fifaDb.Table[TI.teamkits].TableDescriptor;
 
             // The range of the teamkits jerseynumbercolorid field.
-            this.MinId = teamKitsTableDescriptor.MinValues[28];
-            this.MaxId = teamKitsTableDescriptor.MaxValues[28];
+            this.MinId = teamKitsTableDescriptor.MinValues[FI.teamkits_jerseynumbercolorid];
+            this.MaxId = teamKitsTableDescriptor.MaxValues[FI.teamkits_jerseynumbercolorid];
 
             this.Capacity = (this.MaxId - this.MinId) + 1;
             this.Clear();

@@ -15,24 +15,24 @@ namespace FifaLibrary08 {
         public void Load(DbFile fifaDb, FatFile fatFile) {
             TableDescriptor stadiumsTableDescriptor = fifaDb.Table[TI.stadiums].TableDescriptor;
 
-            this.MinId = stadiumsTableDescriptor.MinValues[7];
-            this.MaxId = stadiumsTableDescriptor.MaxValues[7];
+            this.MinId = stadiumsTableDescriptor.MinValues[FI.stadiums_mowpattern];
+            this.MaxId = stadiumsTableDescriptor.MaxValues[FI.stadiums_mowpattern];
 
             // There are four patterns per code, so codes 0..9 give a capacity of 40.
             this.Capacity = (this.MaxId - this.MinId + 1) * 4;
             this.Clear();
 
             for (int pitchsurroundcode = this.MinId; pitchsurroundcode <= this.MaxId; pitchsurroundcode++)
-                for (int mowingPatternId = 0; mowingPatternId <= 3; mowingPatternId++) {
+                for (int pattern = 0; pattern <= 3; pattern++) {
                     // Packs the pattern into the last digit. For example, code 5 with pattern 2
                     // gives 52. Patterns 0..3 never reach the tens digit.
-                    int id = pitchsurroundcode * 10 + mowingPatternId;
-                    string filenameGrass = MowingPattern.MowingPatternFileName(pitchsurroundcode, mowingPatternId);
+                    int id = pitchsurroundcode * 10 + pattern;
+                    string filenameMowingPattern = MowingPattern.MowingPatternFileName(pitchsurroundcode, pattern);
 
-                    if (fatFile.IsArchivedFilePresent(filenameGrass)) {
+                    if (fatFile.IsArchivedFilePresent(filenameMowingPattern)) {
                         // The mowing pattern file was found. Let's create it.
-                        MowingPattern grass = new MowingPattern(id);
-                        this.Add(grass);
+                        MowingPattern mowingPattern = new MowingPattern(id);
+                        this.Add(mowingPattern);
                     }
                 }
         }

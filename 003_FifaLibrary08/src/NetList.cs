@@ -18,8 +18,8 @@ namespace FifaLibrary08 {
             TableDescriptor stadiumsTableDescriptor = fifaDb.Table[TI.stadiums].TableDescriptor;
 
             // The id range comes from the recorded min and max of this stadiums field.
-            this.MinId = stadiumsTableDescriptor.MinValues[6];
-            this.MaxId = stadiumsTableDescriptor.MaxValues[6];
+            this.MinId = stadiumsTableDescriptor.MinValues[FI.stadiums_netcolor];
+            this.MaxId = stadiumsTableDescriptor.MaxValues[FI.stadiums_netcolor];
 
             // Not pre-allocating any value, because the id space might be large even for small lists
 

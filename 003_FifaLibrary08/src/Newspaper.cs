@@ -21,9 +21,7 @@ namespace FifaLibrary08 {
 
         // Returns a string containing the name of the big file holding the newspapers
         private static string GetNewspaperBigFileName() {
-            string result = @"data/gui/career/304_news.big";
-
-            return result;
+            return @"data/gui/career/304_news.big";
         }
 
         /// <summary>
@@ -31,8 +29,7 @@ namespace FifaLibrary08 {
         /// value outside the enum falls back to 5, the same image as Other.
         /// </summary>
         private static int GetWideNewspaperPictureIndex(ENewspaperCountry newspaperCountry) {
-            ENewspaperCountry country = (ENewspaperCountry)newspaperCountry;
-            switch (country) {
+            switch (newspaperCountry) {
                 case ENewspaperCountry.England: return 18;
                 case ENewspaperCountry.Geramny: return 1;
                 case ENewspaperCountry.France: return 3;
@@ -49,8 +46,7 @@ namespace FifaLibrary08 {
         /// listed country uses.
         /// </summary>
         private static int GetSmallNewspaperPictureIndex(ENewspaperCountry newspaperCountry) {
-            ENewspaperCountry country = (ENewspaperCountry)newspaperCountry;
-            switch (country) {
+            switch (newspaperCountry) {
                 case ENewspaperCountry.Italy: return 6;
                 case ENewspaperCountry.England: return 8;
                 case ENewspaperCountry.Geramny: return 9;

@@ -12,21 +12,21 @@ namespace FifaLibrary08
         /// Return the string in "key\"subkey" in the LocalMachine section
         /// of the registry.
         /// </summary>
-        /// <param name="year">Sub key, i.e. year.</param>
+        /// <param name="subKey">Sub key, i.e. year.</param>
         /// <param name="key">Value label.</param>
         /// <returns>Value of label.</returns>
-        private static string GetString(string year, string key)
+        private static string GetString(string subKey, string key)
         {
             string val = null;
             // If the key is missing, OpenSubKey returns null and this method returns null.
-            RegistryKey fifayeardir = Registry.LocalMachine.OpenSubKey(year);
-            if (fifayeardir != null)
+            RegistryKey regKey = Registry.LocalMachine.OpenSubKey(subKey);
+            if (regKey != null)
             {
-                val = (string)fifayeardir.GetValue(key);
+                val = (string)regKey.GetValue(key);
                 // A trailing backslash is removed so callers can append "\\data..." without
                 // doubling it. For example, "C:\Games\FIFA 08\" becomes "C:\Games\FIFA 08".
                 if (val != null && val.EndsWith("\\")) val = val.Substring(0, val.Length - 1);
-                fifayeardir.Close();
+                regKey.Close();
             }
             return val;
         }
@@ -61,28 +61,28 @@ namespace FifaLibrary08
             string languagefilepath = GetString("SOFTWARE\\EA SPORTS\\FIFA 07", "Install Dir");
             // The locale comes from a separate registry value than the install folder, and either
             // one may be missing.
-            string languagefilename = GetString("SOFTWARE\\EA SPORTS\\FIFA 07", "Locale");
+            string locale = GetString("SOFTWARE\\EA SPORTS\\FIFA 07", "Locale");
 
             languagefilepath += "\\data\\cmn\\fe\\";
             // Locale codes are compared exactly and case-sensitively. Any unlisted code, or a
             // missing locale, falls back to eng.db.
-            if (languagefilename == "it") languagefilepath += "ita.db";
-            else if (languagefilename == "fr") languagefilepath += "fre.db";
-            else if (languagefilename == "en") languagefilepath += "eng.db";
-            else if (languagefilename == "nl") languagefilepath += "dut.db";
-            else if (languagefilename == "de") languagefilepath += "ger.db";
-            else if (languagefilename == "cs") languagefilepath += "cze.db";
-            else if (languagefilename == "pl") languagefilepath += "pol.db";
-            else if (languagefilename == "pt") languagefilepath += "por.db";
-            else if (languagefilename == "ru") languagefilepath += "rus.db";
-            else if (languagefilename == "es") languagefilepath += "spa.db";
-            else if (languagefilename == "sv") languagefilepath += "swe.db";
-            else if (languagefilename == "ko") languagefilepath += "kor.db";
-            else if (languagefilename == "no") languagefilepath += "nor.db";
-            else if (languagefilename == "hu") languagefilepath += "hun.db";
-            else if (languagefilename == "me") languagefilepath += "mex.db";
-            else if (languagefilename == "el") languagefilepath += "gre.db";
-            else if (languagefilename == "pt_BR") languagefilepath += "brp.db";
+            if (locale == "it") languagefilepath += "ita.db";
+            else if (locale == "fr") languagefilepath += "fre.db";
+            else if (locale == "en") languagefilepath += "eng.db";
+            else if (locale == "nl") languagefilepath += "dut.db";
+            else if (locale == "de") languagefilepath += "ger.db";
+            else if (locale == "cs") languagefilepath += "cze.db";
+            else if (locale == "pl") languagefilepath += "pol.db";
+            else if (locale == "pt") languagefilepath += "por.db";
+            else if (locale == "ru") languagefilepath += "rus.db";
+            else if (locale == "es") languagefilepath += "spa.db";
+            else if (locale == "sv") languagefilepath += "swe.db";
+            else if (locale == "ko") languagefilepath += "kor.db";
+            else if (locale == "no") languagefilepath += "nor.db";
+            else if (locale == "hu") languagefilepath += "hun.db";
+            else if (locale == "me") languagefilepath += "mex.db";
+            else if (locale == "el") languagefilepath += "gre.db";
+            else if (locale == "pt_BR") languagefilepath += "brp.db";
             else languagefilepath += "eng.db";
 
             return languagefilepath;
@@ -163,26 +163,26 @@ namespace FifaLibrary08
         public static string GetLanguageFilename08()
         {
             string languagefilepath = GetString("SOFTWARE\\EA SPORTS\\FIFA 08", "Install Dir");
-            string languagefilename = GetString("SOFTWARE\\EA SPORTS\\FIFA 08", "Locale");
+            string locale = GetString("SOFTWARE\\EA SPORTS\\FIFA 08", "Locale");
 
             languagefilepath += "\\data\\cmn\\fe\\";
             // Unlike the FIFA 07 mapping, "pt_BR" has no entry here and so gets eng.db.
-            if (languagefilename == "it") languagefilepath += "ita.db";
-            else if (languagefilename == "fr") languagefilepath += "fre.db";
-            else if (languagefilename == "en") languagefilepath += "eng.db";
-            else if (languagefilename == "nl") languagefilepath += "dut.db";
-            else if (languagefilename == "de") languagefilepath += "ger.db";
-            else if (languagefilename == "cs") languagefilepath += "cze.db";
-            else if (languagefilename == "pl") languagefilepath += "pol.db";
-            else if (languagefilename == "pt") languagefilepath += "por.db";
-            else if (languagefilename == "ru") languagefilepath += "rus.db";
-            else if (languagefilename == "es") languagefilepath += "spa.db";
-            else if (languagefilename == "sv") languagefilepath += "swe.db";
-            else if (languagefilename == "ko") languagefilepath += "kor.db";
-            else if (languagefilename == "no") languagefilepath += "nor.db";
-            else if (languagefilename == "hu") languagefilepath += "hun.db";
-            else if (languagefilename == "me") languagefilepath += "mex.db";
-            else if (languagefilename == "el") languagefilepath += "gre.db";
+            if (locale == "it") languagefilepath += "ita.db";
+            else if (locale == "fr") languagefilepath += "fre.db";
+            else if (locale == "en") languagefilepath += "eng.db";
+            else if (locale == "nl") languagefilepath += "dut.db";
+            else if (locale == "de") languagefilepath += "ger.db";
+            else if (locale == "cs") languagefilepath += "cze.db";
+            else if (locale == "pl") languagefilepath += "pol.db";
+            else if (locale == "pt") languagefilepath += "por.db";
+            else if (locale == "ru") languagefilepath += "rus.db";
+            else if (locale == "es") languagefilepath += "spa.db";
+            else if (locale == "sv") languagefilepath += "swe.db";
+            else if (locale == "ko") languagefilepath += "kor.db";
+            else if (locale == "no") languagefilepath += "nor.db";
+            else if (locale == "hu") languagefilepath += "hun.db";
+            else if (locale == "me") languagefilepath += "mex.db";
+            else if (locale == "el") languagefilepath += "gre.db";
             else languagefilepath += "eng.db";
 
             return languagefilepath;

@@ -19,8 +19,8 @@ namespace FifaLibrary08 {
 
             // The range comes from the players table, so it covers every shoe id a player record
             // can hold.
-            this.MinId = playersTableDescriptor.MinValues[14];
-            this.MaxId = playersTableDescriptor.MaxValues[14];
+            this.MinId = playersTableDescriptor.MinValues[FI.players_shoecolor];
+            this.MaxId = playersTableDescriptor.MaxValues[FI.players_shoecolor];
 
             // Not pre-allocating any value, because the id space might be large even for small lists
 

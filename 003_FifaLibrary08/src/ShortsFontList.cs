@@ -21,8 +21,8 @@ namespace FifaLibrary08 {
 
             // The id range is the min and max recorded for this teamkits field, so every id the
             // kits table can hold is probed.
-            this.MinId = teamKitsTableDescriptor.MinValues[29];
-            this.MaxId = teamKitsTableDescriptor.MaxValues[29];
+            this.MinId = teamKitsTableDescriptor.MinValues[FI.teamkits_shortsnumbercolorid];
+            this.MaxId = teamKitsTableDescriptor.MaxValues[FI.teamkits_shortsnumbercolorid];
 
             // Pre-sized to the whole range. For example, ids 0..49 give a capacity of 50.
             this.Capacity = (this.MaxId - this.MinId) + 1;

@@ -21,8 +21,8 @@ namespace FifaLibrary08
         {
             // Ids are shifted by +1 from the table descriptor's column 0 range, matching the asset
             // id being id - 1. The upper bound is capped at 100.
-            int minId = fifaDbFile.Table[TI.career_sponsors].TableDescriptor.MinValues[0] + 1;
-            int maxId = fifaDbFile.Table[TI.career_sponsors].TableDescriptor.MaxValues[0] + 1;
+            int minId = fifaDbFile.Table[TI.career_sponsors].TableDescriptor.MinValues[FI.career_sponsors_assetid] + 1;
+            int maxId = fifaDbFile.Table[TI.career_sponsors].TableDescriptor.MaxValues[FI.career_sponsors_assetid] + 1;
             if (maxId > 100)
                 maxId = 100;
 
@@ -37,8 +37,8 @@ namespace FifaLibrary08
 
             for (int i = 0; i < t.NRecords; i++)
             {
-                Sponsor adidas = new Sponsor(t.Records[i]);
-                Add(adidas);
+                Sponsor sponsor = new Sponsor(t.Records[i]);
+                Add(sponsor);
             }
         }
 

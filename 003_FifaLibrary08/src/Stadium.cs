@@ -238,16 +238,16 @@ namespace FifaLibrary08
 
         private void CloneBackground(int newId, int env)
         {
-            string covmapname = BackgroundBaseFileName(env);
-            if (covmapname == null)
+            string filebase = BackgroundBaseFileName(env);
+            if (filebase == null)
                 return;
 
             //Export fsh
             string dir = FifaEnvironment.TempFolder + @"\";
-            if (!FifaEnvironment.ExportFromGui(covmapname, dir))
+            if (!FifaEnvironment.ExportFromGui(filebase, dir))
                 return;
 
-            string fsh_file = dir + Path.GetFileName(covmapname) + ".fsh";
+            string fsh_file = dir + Path.GetFileName(filebase) + ".fsh";
             if (!File.Exists(fsh_file))
                 return;
 
@@ -346,16 +346,12 @@ namespace FifaLibrary08
         public static string GetModelName(int stadiumid, int model, int env)
         {
             // Example: stadium 5, model 713, env 1 gives "m713__5_1.o".
-            string filename = "m" + model.ToString() + "__" + stadiumid + "_" + env.ToString() + ".o";
-
-            return filename;
+            return "m" + model.ToString() + "__" + stadiumid + "_" + env.ToString() + ".o";
         }
 
         public string GetModelName(int model, int env)
         {
-            string filename = "m" + model.ToString() + "__" + Id + "_" + env.ToString() + ".o";
-
-            return filename;
+            return "m" + model.ToString() + "__" + Id + "_" + env.ToString() + ".o";
         }
 
         //---Covmap methods----------------------------------------------------
@@ -625,8 +621,8 @@ namespace FifaLibrary08
             Table table = FifaEnvironment.FifaDb.Table[TI.teams];
 
             //we use same range id as team
-            int minId = table.TableDescriptor.MinValues[3];
-            int maxId = table.TableDescriptor.MaxValues[3];
+            int minId = table.TableDescriptor.MinValues[FI.teams_stadiumid];
+            int maxId = table.TableDescriptor.MaxValues[FI.teams_stadiumid];
 
             Table t = FifaEnvironment.FifaDb.Table[TI.stadiums];
             Load(t, minId, maxId);

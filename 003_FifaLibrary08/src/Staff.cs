@@ -66,9 +66,7 @@ namespace FifaLibrary08 {
         }
 
         private string GetStaffBaseName() {
-            string result = GetStaffPrefix() + this.m_StaffIndex;
-
-            return result;
+            return GetStaffPrefix() + this.m_StaffIndex;
         }
 
         private string GetStaffBigFileName() {

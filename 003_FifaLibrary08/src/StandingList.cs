@@ -128,21 +128,21 @@ namespace FifaLibrary08
 			int i=0 ; 
 			foreach ( Standing s in this )
 			{
-				Record t1 = t.Records[i];
+				Record r = t.Records[i];
 				i++ ;
 				
-				s.SaveStanding(t1);
+				s.SaveStanding(r);
 			}
 		}
 		/// <summary>
 		/// Collects squad ids 0, 1, 2 and on of the given rtsg until the first missing id, 256 at
 		/// most, so a gap ends the table.
 		/// </summary>
-		public Standing[] GetLeagueStanding(Rtsg m_Rtsg)
+		public Standing[] GetLeagueStanding(Rtsg groupRtsg)
 		{
 			StandingList list = new StandingList(typeof(Standing));
 
-			Rtsg rtsg = new Rtsg(m_Rtsg.RtsgId);
+			Rtsg rtsg = new Rtsg(groupRtsg.RtsgId);
 			
 			if ( rtsg.SquadId!=0 )
 				rtsg.SquadId=0 ;
@@ -169,21 +169,21 @@ namespace FifaLibrary08
 			}
 
 			// Insertion sort from the back: s[i+1..] is already ordered and the entry at i is
-			// carried down while it ranks below the next one; num1 and diff stay those of the
+			// carried down while it ranks below the next one; points and diff stay those of the
 			// carried entry.
 			for ( int i = Count-2 ; i >= 0 ; i-- ) 
 			{
-				int num1 = s[i].m_num_wins*3+s[i].m_num_draws ;
+				int points = s[i].m_num_wins*3+s[i].m_num_draws ;
 				int diff = s[i].m_num_goals_for - s[i].m_num_goals_against ;
 
 				for ( int j=i+1 ; j<Count ; j++ )
 				{
-					int num2 = s[j].m_num_wins*3+s[j].m_num_draws ;
-					int diff2 = s[j].m_num_goals_for - s[j].m_num_goals_against ;
+					int otherPoints = s[j].m_num_wins*3+s[j].m_num_draws ;
+					int otherDiff = s[j].m_num_goals_for - s[j].m_num_goals_against ;
 
 					// Points first, then goal difference, both descending; full ties keep their
 					// earlier order. 20 points at +5 ranks above 20 points at +3.
-					if ( num1<num2 || ( num1==num2 && diff<diff2 ) )
+					if ( points<otherPoints || ( points==otherPoints && diff<otherDiff ) )
 					{
 						Standing t = s[j-1];
 						s[j-1] = s[j];
@@ -256,15 +256,15 @@ namespace FifaLibrary08
 		/// </summary>
 		public bool IsSimulated()
 		{
-			int num0 = 0;
-			int num1 = 0;
+			int drawsAndLosses = 0;
+			int wins = 0;
 			for ( int i=0 ; i<m_LeagueStanding.Length ; i++ )
 			{
-				num0 += (m_LeagueStanding[i].m_num_draws+m_LeagueStanding[i].m_num_losses) ;
-				num1 += (m_LeagueStanding[i].m_num_wins) ;
+				drawsAndLosses += (m_LeagueStanding[i].m_num_draws+m_LeagueStanding[i].m_num_losses) ;
+				wins += (m_LeagueStanding[i].m_num_wins) ;
 			}
 			
-			return (num0==0 && num1!=0) ;
+			return (drawsAndLosses==0 && wins!=0) ;
 		}
 		/// <summary>
 		/// Wins fall by one per place from the top entry, as 6, 5, 4, so points keep following the

@@ -77,8 +77,7 @@ namespace FifaLibrary08
                 for (int i = 0; i < m_NRecords; i++)
                 {
                     m_Records[i] = new Record(m_TableDescriptor);
-                    Boolean tOK = m_Records[i].Load(r);
-                    OK &= tOK;
+                    OK &= m_Records[i].Load(r);
                 }
             }
 
@@ -150,8 +149,7 @@ namespace FifaLibrary08
 
         public void ExchangeRecords(int i, int j)
         {
-            Record tmpRecord = new Record(m_TableDescriptor);
-            tmpRecord  = m_Records[i];
+            Record tmpRecord = m_Records[i];
             m_Records[i] = m_Records[j];
             m_Records[j] = tmpRecord;
         }
@@ -234,8 +232,8 @@ namespace FifaLibrary08
                 for (int j = 0; j < keys.Length; j++)
                 {
                     // 8*2+4 = 20, so this takes bits 20-31 of the first key as a 12-bit value.
-                    Int32 rtsg  = (this.Records[i].KeyField[0]>>(8 * 2 + 4)) & 0xfff;
-                    if (keys[j] == rtsg)
+                    Int32 tournamentId  = (this.Records[i].KeyField[0]>>(8 * 2 + 4)) & 0xfff;
+                    if (keys[j] == tournamentId)
                     {
                         dataTable.Rows.Add(this.Records[i].ConvertToDataRow());
                         break;

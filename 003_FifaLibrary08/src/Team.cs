@@ -328,9 +328,9 @@ namespace FifaLibrary08
 			{
 				// Names come from the language table by index: 0 full name, 1 short name, 2
 				// display name, matching SaveLangTable.
-				m_FullName = FifaEnvironment.Language.GetTeamString(this.Id, 0);
-				m_ShortName = FifaEnvironment.Language.GetTeamString(this.Id, 1);
-				m_Name = FifaEnvironment.Language.GetTeamString(this.Id, 2);
+				m_FullName = FifaEnvironment.Language.GetTeamString(this.Id, Language.ETeamStringType.tsFullName);
+				m_ShortName = FifaEnvironment.Language.GetTeamString(this.Id, Language.ETeamStringType.tsShortName);
+				m_Name = FifaEnvironment.Language.GetTeamString(this.Id, Language.ETeamStringType.tsTeamName);
 			}
 			else
 			{
@@ -629,9 +629,9 @@ namespace FifaLibrary08
 		{
 			if (FifaEnvironment.Language != null)
 			{
-				FifaEnvironment.Language.SetTeamString(this.Id, 0, m_FullName);
-				FifaEnvironment.Language.SetTeamString(this.Id, 1, m_ShortName);
-				FifaEnvironment.Language.SetTeamString(this.Id, 2, m_Name);
+				FifaEnvironment.Language.SetTeamString(this.Id, Language.ETeamStringType.tsFullName, m_FullName);
+				FifaEnvironment.Language.SetTeamString(this.Id, Language.ETeamStringType.tsShortName, m_ShortName);
+				FifaEnvironment.Language.SetTeamString(this.Id, Language.ETeamStringType.tsTeamName, m_Name);
 			}
 		}
 
@@ -654,12 +654,12 @@ namespace FifaLibrary08
 		{
 			r.KeyField[0] = this.Id;
 			r.KeyField[1] = teamPlayer.m_playerid;
-			r.IntField[0] = teamPlayer.m_jerseynumber;
-			r.IntField[1] = teamPlayer.m_position;
+			r.IntField[FI.teamplayerlinks_jerseynumber] = teamPlayer.m_jerseynumber;
+			r.IntField[FI.teamplayerlinks_position] = teamPlayer.m_position;
 			// Field 3 is assigned before field 2; each index gets its own value, so the order has
 			// no effect.
-			r.IntField[3] = (teamPlayer.m_transferdone ? 1 : 0);
-			r.IntField[2] = teamPlayer.m_yearcontractvalidtil;
+			r.IntField[FI.teamplayerlinks_transferdone] = (teamPlayer.m_transferdone ? 1 : 0);
+			r.IntField[FI.teamplayerlinks_yearcontractvalidtil] = teamPlayer.m_yearcontractvalidtil;
 		}
 		#endregion
 

@@ -31,7 +31,7 @@ namespace FifaLibrary08
         {
             // Team ids share the range of the generic kit id column, which holds the team id.
             Table table = fifaDbFile.Table[TI.teams];
-            Load(table, table.TableDescriptor.MinValues[0], table.TableDescriptor.MaxValues[0]);
+            Load(table, table.TableDescriptor.MinValues[FI.teams_generickitid], table.TableDescriptor.MaxValues[FI.teams_generickitid]);
             FillFromTeamwrite(fifaDbFile.Table[TI.teamwrite]);
         }
 

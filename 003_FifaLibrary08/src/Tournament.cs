@@ -147,9 +147,9 @@ public class Tournament : IdObject {
 	}
 
 	public Turn AddTurn(int nTurns) {
-		int mtr;
-		int m;
-		bool y;
+		int week;
+		int month;
+		bool nextYear;
 		Turn newTurn = new Turn();
 		// The first turn is placed in week 0 of month 12 of the following year, and later turns
 		// count backwards from it.
@@ -161,23 +161,23 @@ public class Tournament : IdObject {
 		else {
 			// Each new turn is placed one week before the previous turn's start, e.g. week 2 of
 			// month 5 gives week 1 of month 5, and week 0 of month 5 gives week 3 of month 4.
-			mtr = m_Turns[nTurns - 2].m_StartWeek;
-			m = m_Turns[nTurns - 2].m_StartMonth;
-			y = m_Turns[nTurns - 2].m_StartNextYear;
-			mtr--;
-			if (mtr < 0) {
-				mtr = 3;
-				m--;
+			week = m_Turns[nTurns - 2].m_StartWeek;
+			month = m_Turns[nTurns - 2].m_StartMonth;
+			nextYear = m_Turns[nTurns - 2].m_StartNextYear;
+			week--;
+			if (week < 0) {
+				week = 3;
+				month--;
 				// Stepping back from month 1 wraps to month 12 of the current year, so the
 				// next-year flag is cleared.
-				if (m == 0) {
-					m = 12;
-					y = false;
+				if (month == 0) {
+					month = 12;
+					nextYear = false;
 				}
 			}
-			newTurn.m_StartMonth = (newTurn.m_EndMonth = m);
-			newTurn.m_StartNextYear = (newTurn.m_EndNextYear = y);
-			newTurn.m_StartWeek = (newTurn.m_EndWeek = mtr);
+			newTurn.m_StartMonth = (newTurn.m_EndMonth = month);
+			newTurn.m_StartNextYear = (newTurn.m_EndNextYear = nextYear);
+			newTurn.m_StartWeek = (newTurn.m_EndWeek = week);
 		}
 		newTurn.m_Monday = 0;
 		newTurn.m_Tuesday = 0;

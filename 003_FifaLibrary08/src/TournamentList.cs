@@ -46,10 +46,10 @@ namespace FifaLibrary08
             for (int i = 0; i < teamLookup.NRecords; i++)
             {
                 Record r = teamLookup.Records[i];
-                Rtsg rtsgId = new Rtsg(r.KeyField[0]);
-                Group group = SearchGroup(rtsgId, true);
-                Squad squad = new Squad(rtsgId);
-                squad.m_SquadId = rtsgId.SquadId;
+                Rtsg squadRtsg = new Rtsg(r.KeyField[0]);
+                Group group = SearchGroup(squadRtsg, true);
+                Squad squad = new Squad(squadRtsg);
+                squad.m_SquadId = squadRtsg.SquadId;
                 squad.m_Group = group;
                 squad.m_TeamId = r.IntField[0];
                 squad.MoveFromRtsg.RtsgId = r.IntField[1];
@@ -140,42 +140,42 @@ namespace FifaLibrary08
         }
 
         /// <summary>
-        /// The group of the tournament, turn and group ids of rtsgId; with create, missing levels
+        /// The group of the tournament, turn and group ids of rtsg; with create, missing levels
         /// are added, otherwise null is returned.
         /// </summary>
-        private Group SearchGroup(Rtsg rtsgId, bool create)
+        private Group SearchGroup(Rtsg rtsg, bool create)
         {
-            Tournament tournament = (Tournament)SearchId(rtsgId.TournamentId);
+            Tournament tournament = (Tournament)SearchId(rtsg.TournamentId);
             if (tournament == null)
             {
                 if (!create)
                     return null;
-                tournament = new Tournament(rtsgId.TournamentId);
+                tournament = new Tournament(rtsg.TournamentId);
                 InsertId(tournament);
             }
 
             Turn turn = null;
             for (int i = 0; i < tournament.m_NTurns && turn == null; i++)
-                if (tournament.m_Turns[i].m_TurnId == rtsgId.TurnId)
+                if (tournament.m_Turns[i].m_TurnId == rtsg.TurnId)
                     turn = tournament.m_Turns[i];
             if (turn == null)
             {
                 if (!create)
                     return null;
                 turn = new Turn();
-                turn.m_TurnId = rtsgId.TurnId;
+                turn.m_TurnId = rtsg.TurnId;
                 turn.m_Tournament = tournament;
                 tournament.m_Turns[tournament.m_NTurns++] = turn;
             }
 
             for (int i = 0; i < turn.m_NGroups; i++)
-                if (turn.m_Groups[i].m_GroupId == rtsgId.GroupId)
+                if (turn.m_Groups[i].m_GroupId == rtsg.GroupId)
                     return turn.m_Groups[i];
             if (!create)
                 return null;
             Group group = new Group();
-            group.m_Rtsg = new Rtsg(rtsgId.RtsgId & ~0xFF);
-            group.m_GroupId = rtsgId.GroupId;
+            group.m_Rtsg = new Rtsg(rtsg.RtsgId & ~0xFF);
+            group.m_GroupId = rtsg.GroupId;
             group.m_Turn = turn;
             turn.m_Groups[turn.m_NGroups++] = group;
             return group;

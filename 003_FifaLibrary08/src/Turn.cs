@@ -57,74 +57,73 @@ namespace FifaLibrary08
         /// </summary>
         public void Randomize()
         {
-            int num = 0;
+            int nSquads = 0;
             // The buffer holds up to 512 squads; the loop below does not check that bound.
-            Squad[] array = new Squad[512];
-            int num2 = 0;
+            Squad[] squads = new Squad[512];
+            int groupIndex = 0;
             Group group;
-            while (num2 < this.m_NGroups)
+            while (groupIndex < this.m_NGroups)
             {
-                group = this.m_Groups[num2];
-                int num3 = 0;
-                while (num3 < group.m_NSquads)
+                group = this.m_Groups[groupIndex];
+                int squadIndex = 0;
+                while (squadIndex < group.m_NSquads)
                 {
-                    array[num] = group.m_Squads[num3];
-                    num++;
-                    num3++;
+                    squads[nSquads] = group.m_Squads[squadIndex];
+                    nSquads++;
+                    squadIndex++;
                 }
-                num2++;
+                groupIndex++;
             }
             // An unseeded Random, so each call gives a different shuffle.
             Random random = new Random();
-            int num4 = 0;
+            int swap = 0;
             // Makes as many swaps as there are squads; a pick may pair a squad with itself. With
             // zero squads the loop never runs, so Next is never called with zero.
-            while (num4 < num)
+            while (swap < nSquads)
             {
-                int index = random.Next(num);
-                int index2 = random.Next(num);
+                int index = random.Next(nSquads);
+                int index2 = random.Next(nSquads);
                 // The first squad's values are saved before being overwritten, so the second squad
                 // can take them afterwards.
-                int rtsgId = array[index].m_Rtsg.RtsgId;
-                int rtsgId2 = array[index].MoveFromRtsg.RtsgId;
-                int rtsgId3 = -1;
-                rtsgId3 = array[index].QualifyFromRtsg.RtsgId;
-                int teamId = array[index].m_TeamId;
+                int ownRtsgId = squads[index].m_Rtsg.RtsgId;
+                int moveFromRtsgId = squads[index].MoveFromRtsg.RtsgId;
+                int qualifyFromRtsgId = squads[index].QualifyFromRtsg.RtsgId;
+                int teamId = squads[index].m_TeamId;
                 // A squad whose MoveFrom id differs from its own id is fed by a move from another
                 // slot, so only that source id is carried over. Otherwise the slot is a direct
                 // entry and its qualify source and team id move instead.
-                if (array[index2].MoveFromRtsg.RtsgId != array[index2].m_Rtsg.RtsgId)
+                if (squads[index2].MoveFromRtsg.RtsgId != squads[index2].m_Rtsg.RtsgId)
                 {
-                    array[index].MoveFromRtsg.RtsgId = array[index2].MoveFromRtsg.RtsgId;
+                    squads[index].MoveFromRtsg.RtsgId = squads[index2].MoveFromRtsg.RtsgId;
                 }
                 else
                 {
-                    array[index].MoveFromRtsg.RtsgId = array[index].m_Rtsg.RtsgId;
-                    array[index].QualifyFromRtsg.RtsgId = array[index2].QualifyFromRtsg.RtsgId;
-                    array[index].m_TeamId = array[index2].m_TeamId;
+                    squads[index].MoveFromRtsg.RtsgId = squads[index].m_Rtsg.RtsgId;
+                    squads[index].QualifyFromRtsg.RtsgId = squads[index2].QualifyFromRtsg.RtsgId;
+                    squads[index].m_TeamId = squads[index2].m_TeamId;
                 }
-                if (rtsgId != rtsgId2)
+                if (ownRtsgId != moveFromRtsgId)
                 {
-                    array[index2].MoveFromRtsg.RtsgId = rtsgId2;
+                    squads[index2].MoveFromRtsg.RtsgId = moveFromRtsgId;
                 }
                 else
                 {
-                    array[index2].MoveFromRtsg.RtsgId = array[index2].m_Rtsg.RtsgId;
-                    array[index2].QualifyFromRtsg.RtsgId = rtsgId3;
-                    array[index2].m_TeamId = teamId;
+                    squads[index2].MoveFromRtsg.RtsgId = squads[index2].m_Rtsg.RtsgId;
+                    squads[index2].QualifyFromRtsg.RtsgId = qualifyFromRtsgId;
+                    squads[index2].m_TeamId = teamId;
                 }
-                num4++;
+                swap++;
             }
             // The squad objects themselves are not reordered, so each stays in its original slot;
             // only their fields changed.
-            int num5 = 0;
+            int slot = 0;
             for (int i = 0; i < this.m_NGroups; i++)
             {
                 Group group2 = this.m_Groups[i];
                 for (int j = 0; j < group2.m_NSquads; j++)
                 {
-                    group2.m_Squads[j] = array[num5];
-                    num5++;
+                    group2.m_Squads[j] = squads[slot];
+                    slot++;
                 }
             }
         }
@@ -152,20 +151,20 @@ namespace FifaLibrary08
             {
                 // The largest group size decides the kind: more than two squads is a group stage,
                 // otherwise a knockout round.
-                int num = 0;
+                int maxSquads = 0;
                 for (int i = 0; i < this.m_NGroups; i++)
                 {
-                    if (this.m_Groups[i].m_NSquads > num)
+                    if (this.m_Groups[i].m_NSquads > maxSquads)
                     {
-                        num = this.m_Groups[i].m_NSquads;
+                        maxSquads = this.m_Groups[i].m_NSquads;
                     }
                 }
                 // Counts down from the last round, e.g. 5 rounds and m_TurnId 2 gives 3.
-                int num2 = this.m_Tournament.m_NTurns - this.m_TurnId;
-                if (num > 2)
+                int roundsToGo = this.m_Tournament.m_NTurns - this.m_TurnId;
+                if (maxSquads > 2)
                 {
                     this.m_TurnType = 2;
-                    return "Group Stage " + num2.ToString() + " ";
+                    return "Group Stage " + roundsToGo.ToString() + " ";
                 }
                 this.m_TurnType = 1;
                 // A knockout name is used only when the group count matches the stage, e.g. stage
@@ -215,7 +214,7 @@ namespace FifaLibrary08
                         return "Qualification Round ";
                 }
                 this.m_TurnType = 3;
-                return "Qualifying Round  " + num2.ToString() + " ";
+                return "Qualifying Round  " + roundsToGo.ToString() + " ";
             }
         }
 
