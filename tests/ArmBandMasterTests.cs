@@ -352,9 +352,9 @@ namespace Tests
 			}
 			Assert.Equal(GameFolder.Colour("t75__0_0_30.fsh", 1), Texture(30, 1));
 
-			Ui.Answering(() => Ui.Click(m_Form, "menuIAddReplaceArmband_Click"), DialogResult.OK, DialogResult.No);
+			Ui.Answering(() => Ui.Click(m_Form, "menuAddReplaceArmband_Click"), DialogResult.OK, DialogResult.No);
 			Assert.Equal(GameFolder.Colour("t75__0_0_30.fsh", 1), Texture(30, 1));
-			Ui.Answering(() => Ui.Click(m_Form, "menuIAddReplaceArmband_Click"), DialogResult.OK, DialogResult.Yes);
+			Ui.Answering(() => Ui.Click(m_Form, "menuAddReplaceArmband_Click"), DialogResult.OK, DialogResult.Yes);
 			Assert.Equal(Gold, Texture(30, 1));
 			Assert.Equal(GameFolder.Colour("t75__0_0_30.fsh"), Texture(30, 0));
 			Assert.Equal(GameFolder.Colour("t75__0_0_1000.fsh", 1), Texture(1000, 1));

@@ -272,7 +272,7 @@ namespace Tests
 			Assert.Single(Ui.Answering(() => Ui.Click(m_Form, "menuPaste_Click"), DialogResult.OK));
 
 			Select("listDir", "Copy of a.txt");
-			Ui.Click(m_Form, "menuDelete_Click_1");
+			Ui.Click(m_Form, "menuDeleteInFolder_Click");
 			Assert.False(File.Exists(Path.Combine(m_Game.Data, "Copy of a.txt")));
 
 			Open("data", "loose");

@@ -104,7 +104,7 @@ namespace ArmBandMaster08
 						this.components = new System.ComponentModel.Container();
 						System.Windows.Forms.ToolStripMenuItem menuAddArmband;
 						System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ArmBandForm));
-						System.Windows.Forms.ToolStripMenuItem menuIAddReplaceArmband;
+						System.Windows.Forms.ToolStripMenuItem menuAddReplaceArmband;
 						this.menuStrip = new System.Windows.Forms.MenuStrip();
 						this.menuFile = new System.Windows.Forms.ToolStripMenuItem();
 						this.menuOpenFifa08 = new System.Windows.Forms.ToolStripMenuItem();
@@ -175,7 +175,7 @@ namespace ArmBandMaster08
 						this.openLangDialog = new System.Windows.Forms.OpenFileDialog();
 						this.pickUpControl = new FifaControls08.PickUpControl();
 						menuAddArmband = new System.Windows.Forms.ToolStripMenuItem();
-						menuIAddReplaceArmband = new System.Windows.Forms.ToolStripMenuItem();
+						menuAddReplaceArmband = new System.Windows.Forms.ToolStripMenuItem();
 						this.menuStrip.SuspendLayout();
 						this.flowPanelKit.SuspendLayout();
 						this.groupKitTexture.SuspendLayout();
@@ -205,15 +205,15 @@ namespace ArmBandMaster08
 						menuAddArmband.ToolTipText = "Add the armband to the filtered kits, if not already present";
 						menuAddArmband.Click += new System.EventHandler(this.menuAddArmband_Click);
 						// 
-						// menuIAddReplaceArmband
+						// menuAddReplaceArmband
 						// 
-						menuIAddReplaceArmband.Image = ((System.Drawing.Image)(resources.GetObject("menuIAddReplaceArmband.Image")));
-						menuIAddReplaceArmband.ImageTransparentColor = System.Drawing.Color.Fuchsia;
-						menuIAddReplaceArmband.Name = "menuIAddReplaceArmband";
-						menuIAddReplaceArmband.Size = new System.Drawing.Size(221, 22);
-						menuIAddReplaceArmband.Text = "Add/Replace Armband";
-						menuIAddReplaceArmband.ToolTipText = "Add or replace the armaband to all the filtered kits";
-						menuIAddReplaceArmband.Click += new System.EventHandler(this.menuIAddReplaceArmband_Click);
+						menuAddReplaceArmband.Image = ((System.Drawing.Image)(resources.GetObject("menuAddReplaceArmband.Image")));
+						menuAddReplaceArmband.ImageTransparentColor = System.Drawing.Color.Fuchsia;
+						menuAddReplaceArmband.Name = "menuAddReplaceArmband";
+						menuAddReplaceArmband.Size = new System.Drawing.Size(221, 22);
+						menuAddReplaceArmband.Text = "Add/Replace Armband";
+						menuAddReplaceArmband.ToolTipText = "Add or replace the armaband to all the filtered kits";
+						menuAddReplaceArmband.Click += new System.EventHandler(this.menuAddReplaceArmband_Click);
 						// 
 						// menuStrip
 						// 
@@ -353,7 +353,7 @@ namespace ArmBandMaster08
             this.menuCreatePatch,
             this.menuUninstallArmBand,
             menuAddArmband,
-            menuIAddReplaceArmband});
+            menuAddReplaceArmband});
 						this.menuPatch.Enabled = false;
 						this.menuPatch.Name = "menuPatch";
 						this.menuPatch.Size = new System.Drawing.Size(46, 20);
@@ -1145,9 +1145,9 @@ namespace ArmBandMaster08
 
 			// The upper bounds come from the loaded teamkits table descriptor. They replace the
 			// designer maxima (898 and 8), so the spinners follow the opened database.
-			numericShortsNumberColorId.Maximum = FifaEnvironment.FifaDb.Table[TI.teamkits].TableDescriptor.MaxValues[29];
-			numericJerseyNumberColorId.Maximum = FifaEnvironment.FifaDb.Table[TI.teamkits].TableDescriptor.MaxValues[28];
-			numericCollar.Maximum = FifaEnvironment.FifaDb.Table[TI.teamkits].TableDescriptor.MaxValues[2];
+			numericShortsNumberColorId.Maximum = FifaEnvironment.FifaDb.Table[TI.teamkits].TableDescriptor.MaxValues[FI.teamkits_shortsnumbercolorid];
+			numericJerseyNumberColorId.Maximum = FifaEnvironment.FifaDb.Table[TI.teamkits].TableDescriptor.MaxValues[FI.teamkits_jerseynumbercolorid];
+			numericCollar.Maximum = FifaEnvironment.FifaDb.Table[TI.teamkits].TableDescriptor.MaxValues[FI.teamkits_collargeometry];
 
 			pickUpControl.ObjectList = FifaEnvironment.Teams;
 			flowPanelKit.Visible = true;
@@ -1707,7 +1707,7 @@ namespace ArmBandMaster08
 			AddArmbandToAllKits(true);
 		}
 
-		private void menuIAddReplaceArmband_Click(object sender, EventArgs e)
+		private void menuAddReplaceArmband_Click(object sender, EventArgs e)
 		{
 			AddArmbandToAllKits(false);
 		}

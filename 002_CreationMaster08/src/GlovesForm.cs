@@ -781,33 +781,25 @@ namespace CreationMaster08
 		private bool ExportFshGloves(object sender)
 		{
 			string name = Gloves.GlovesFileName(0);
-			bool export = FifaEnvironment.AskAndExportFromZdata(name);
-
-			return export;
+			return FifaEnvironment.AskAndExportFromZdata(name);
 		}
 
 		private bool FshExportArmBand(object sender)
 		{
 			string name = ArmBand.ArmBandFileName();
-			bool export = FifaEnvironment.AskAndExportFromZdata(name);
-
-			return export;
+			return FifaEnvironment.AskAndExportFromZdata(name);
 		}
 
 		private bool FshSaveArmBand(object sender, Fsh fsh)
 		{
-			bool setPicture = ArmBand.SetArmBand(fsh);
-
-			return setPicture;
+			return ArmBand.SetArmBand(fsh);
 		}
 
 		private bool ImportFshKitTexture(object sender, Fsh fsh)
 		{
 			if (m_CurrentKit == null)
 				return false;
-			bool import = m_CurrentKit.SetKitTexture(fsh);
-
-			return import;
+			return m_CurrentKit.SetKitTexture(fsh);
 		}
 
 		private bool ImportImageKitTexture(object sender, Bitmap bitmap)
@@ -829,9 +821,7 @@ namespace CreationMaster08
 			if (m_CurrentKit == null)
 				return false;
 			string name = m_CurrentKit.KitTextureFileName();
-			bool export = FifaEnvironment.AskAndExportFromZdata(name);
-
-			return export;
+			return FifaEnvironment.AskAndExportFromZdata(name);
 		}
 
 		private void LoadGloves()
@@ -910,9 +900,9 @@ namespace CreationMaster08
 			if (tabControlAccessories.SelectedIndex >= 0)
 			{
 				TabPage page = tabControlAccessories.SelectedTab;
-				if (page == (TabPage) pageAccessories)
+				if (page == pageAccessories)
 				{ LoadAccessoriesPage(); }
-				else if (page == (TabPage) pageKits)
+				else if (page == pageKits)
 				{ LoadKitPage(); }
 			}
 		}
@@ -935,10 +925,10 @@ namespace CreationMaster08
 
 			// Kit colour ids are 1-based, while FifaEnvironment.Colors is indexed from 0, so id 1
 			// reads Colors[0].
-			pictureJerseyColor1.BackColor = ((IdColor) FifaEnvironment.Colors[k.m_jerseycolor1-1]).Color;
-			pictureJerseyColor2.BackColor = ((IdColor) FifaEnvironment.Colors[k.m_jerseycolor2-1]).Color;
-			pictureJerseyColor3.BackColor = ((IdColor) FifaEnvironment.Colors[k.m_jerseycolor3-1]).Color;
-			pictureNameColor.BackColor = ((IdColor) FifaEnvironment.Colors[k.m_namecolor-1]).Color;
+			pictureJerseyColor1.BackColor = FifaEnvironment.Colors[k.m_jerseycolor1-1].Color;
+			pictureJerseyColor2.BackColor = FifaEnvironment.Colors[k.m_jerseycolor2-1].Color;
+			pictureJerseyColor3.BackColor = FifaEnvironment.Colors[k.m_jerseycolor3-1].Color;
+			pictureNameColor.BackColor = FifaEnvironment.Colors[k.m_namecolor-1].Color;
 
 			// Clamping keeps the 1-based id inside the 22-entry table before indexing, so an id of
 			// 0 becomes 1 (entry 0) and 30 becomes 22 (entry 21). The clamped value is written

@@ -107,8 +107,7 @@ namespace CreationMaster08
                 return null;
             }
             string searchString = "data/gui/assets/staff/" + baseStaffName + ".big";
-            Bitmap bitmap = FifaEnvironment.GetBmpFromGui(searchString);
-            return bitmap;
+            return FifaEnvironment.GetBmpFromGui(searchString);
         }
 
         public bool SetStaff(Bitmap bitmap)
@@ -134,8 +133,7 @@ namespace CreationMaster08
         /// </summary>
         private string GetStaffBaseName()
         {
-            string baseName = this.GetStaffPrefix() + ((int)this.numericStaffId.Value).ToString();
-            return baseName;
+            return this.GetStaffPrefix() + ((int)this.numericStaffId.Value).ToString();
         }
 
         /// <summary>

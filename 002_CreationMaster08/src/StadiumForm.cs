@@ -107,13 +107,13 @@ namespace CreationMaster08
             // The upper limits come from the stadiums table descriptor (columns 6 and 8). They
             // must be set before LoadStadiumGeneral assigns the stadium's values, because
             // NumericUpDown throws on a value above Maximum.
-            numericNet.Maximum = (decimal)FifaEnvironment.FifaDb.Table[TI.stadiums].TableDescriptor.MaxValues[6];
-            numericPitchSurrond.Maximum = (decimal)FifaEnvironment.FifaDb.Table[TI.stadiums].TableDescriptor.MaxValues[8];
+            numericNet.Maximum = (decimal)FifaEnvironment.FifaDb.Table[TI.stadiums].TableDescriptor.MaxValues[FI.stadiums_netcolor];
+            numericPitchSurround.Maximum = (decimal)FifaEnvironment.FifaDb.Table[TI.stadiums].TableDescriptor.MaxValues[FI.stadiums_pitchsurroundcode];
 
 			// The id range follows the stadium list, so the id box can only reach ids the list
 			// accepts.
-			numericStadiumId.Minimum = (Decimal)((IdArrayList)FifaEnvironment.Stadiums).MinId;
-			numericStadiumId.Maximum = (Decimal)((IdArrayList)FifaEnvironment.Stadiums).MaxId;
+			numericStadiumId.Minimum = (Decimal)FifaEnvironment.Stadiums.MinId;
+			numericStadiumId.Maximum = (Decimal)FifaEnvironment.Stadiums.MaxId;
 
             RefreshComboBoxes();
 
@@ -138,9 +138,7 @@ namespace CreationMaster08
 		private FifaLibrary08.Stadium CreateStadium(object sender, object obj)
 		{
 				// CreateNewId adds the new stadium to the shared list as well as returning it.
-				Stadium stadium = (Stadium)((IdArrayList)FifaEnvironment.Stadiums).CreateNewId();
-
-				return stadium;
+				return (Stadium)FifaEnvironment.Stadiums.CreateNewId();
 		}
 		//
 		private FifaLibrary08.Stadium DeleteStadium(object sender, object obj)
@@ -160,9 +158,7 @@ namespace CreationMaster08
 		{
 			Stadium original = (Stadium)obj;
 
-			Stadium stadium = (Stadium)((IdArrayList)FifaEnvironment.Stadiums).CloneId(original); 
-
-			return stadium;
+			return (Stadium)FifaEnvironment.Stadiums.CloneId(original);
 		}
 		//
 		public Stadium RefreshStadium(object sender, object obj)
@@ -381,7 +377,7 @@ namespace CreationMaster08
 			comboHomeTeam.Items.Clear();
 			// The placeholder entry stands for "no home team" (id 0).
 			comboHomeTeam.Items.Add(m_Undefined);
-			comboHomeTeam.Items.AddRange(((ArrayList)FifaEnvironment.Teams).ToArray());
+			comboHomeTeam.Items.AddRange(FifaEnvironment.Teams.ToArray());
 		}
 		//
 		#region GENERAL TAB
@@ -416,7 +412,7 @@ namespace CreationMaster08
             numericNet.Value = (decimal)m_CurrentStadium.m_netcolor;
 			domainMowingPattern.SelectedIndex = m_CurrentStadium.m_mowpattern;
 			domainPitchCondition.SelectedIndex = m_CurrentStadium.m_stadiumcondition;
-			numericPitchSurrond.Value = (Decimal)m_CurrentStadium.m_pitchsurroundcode;
+			numericPitchSurround.Value = (Decimal)m_CurrentStadium.m_pitchsurroundcode;
 
             // The home team is shown as undefined if either the id is 0 or the team reference is
             // missing.
@@ -469,9 +465,9 @@ namespace CreationMaster08
         }
 
         //
-        private void numericPitchSurrond_ValueChanged(object sender, EventArgs e)
+        private void numericPitchSurround_ValueChanged(object sender, EventArgs e)
 		{
-			int i = (int)numericPitchSurrond.Value;
+			int i = (int)numericPitchSurround.Value;
 			// Each change of a pitch field fetches the grass again so the viewer matches the
 			// stadium's new values.
 			if (i >= 0)
@@ -560,7 +556,7 @@ namespace CreationMaster08
 		{
 			m_CurrentStadium.m_netcolor = (int)numericNet.Value;
 			// The preview follows the colour number at once.
-			viewer2DNet.Picture = (Image)m_CurrentStadium.GetNet();
+			viewer2DNet.Picture = m_CurrentStadium.GetNet();
 		}
         //
         private void checkSnow_CheckedChanged(object sender, System.EventArgs e)
@@ -609,9 +605,9 @@ namespace CreationMaster08
 
 			// The id is changed only if it is free. Otherwise message 1015 is shown and the box
 			// reverts to the current id.
-			if (((IdArrayList)FifaEnvironment.Stadiums).SearchId(id) == null)
+			if (FifaEnvironment.Stadiums.SearchId(id) == null)
 			{
-				((IdArrayList)FifaEnvironment.Stadiums).ChangeId(m_CurrentStadium, id);
+				FifaEnvironment.Stadiums.ChangeId(m_CurrentStadium, id);
 				return;
 			}
 
@@ -621,7 +617,7 @@ namespace CreationMaster08
         //
 		private void buttonGetId_Click(object sender, System.EventArgs e)
 		{
-			int id = ((IdArrayList)FifaEnvironment.Stadiums).GetNewId();
+			int id = FifaEnvironment.Stadiums.GetNewId();
 
 			// -1 means the list has no free id.
 			if (id == -1)
@@ -1149,7 +1145,7 @@ namespace CreationMaster08
 		{
 			// Nothing happens when no home team is set.
 			if (m_CurrentStadium.m_HomeTeam != null)
-				MainForm.CM08.JumpTo(m_CurrentStadium.m_HomeTeam as Team);
+				MainForm.CM08.JumpTo(m_CurrentStadium.m_HomeTeam);
 		}
 		//
 		#endregion
@@ -1234,9 +1230,9 @@ namespace CreationMaster08
             this.domainPitchCondition = new System.Windows.Forms.DomainUpDown();
             this.domainWeather = new System.Windows.Forms.DomainUpDown();
             this.labelWeather = new System.Windows.Forms.Label();
-            this.numericPitchSurrond = new System.Windows.Forms.NumericUpDown();
+            this.numericPitchSurround = new System.Windows.Forms.NumericUpDown();
             this.labelPitchCondition = new System.Windows.Forms.Label();
-            this.labelPitchSurrond = new System.Windows.Forms.Label();
+            this.labelPitchSurround = new System.Windows.Forms.Label();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.viewer2DNet = new FifaControls08.Viewer2D();
             this.numericNet = new System.Windows.Forms.NumericUpDown();
@@ -1317,7 +1313,7 @@ namespace CreationMaster08
             ((System.ComponentModel.ISupportInitialize)(this.numericYearBuilt)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericCapacity)).BeginInit();
             this.groupGrass.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericPitchSurrond)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericPitchSurround)).BeginInit();
             this.groupBox3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericNet)).BeginInit();
             this.pageStadiumModel.SuspendLayout();
@@ -1770,9 +1766,9 @@ namespace CreationMaster08
             this.groupGrass.Controls.Add(this.domainPitchCondition);
             this.groupGrass.Controls.Add(this.domainWeather);
             this.groupGrass.Controls.Add(this.labelWeather);
-            this.groupGrass.Controls.Add(this.numericPitchSurrond);
+            this.groupGrass.Controls.Add(this.numericPitchSurround);
             this.groupGrass.Controls.Add(this.labelPitchCondition);
-            this.groupGrass.Controls.Add(this.labelPitchSurrond);
+            this.groupGrass.Controls.Add(this.labelPitchSurround);
             this.groupGrass.Location = new System.Drawing.Point(274, 3);
             this.groupGrass.Name = "groupGrass";
             this.groupGrass.Size = new System.Drawing.Size(265, 390);
@@ -1840,20 +1836,20 @@ namespace CreationMaster08
             this.labelWeather.Text = "Weather";
             this.labelWeather.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // numericPitchSurrond
+            // numericPitchSurround
             // 
-            this.numericPitchSurrond.Location = new System.Drawing.Point(91, 40);
-            this.numericPitchSurrond.Maximum = new decimal(new int[] {
+            this.numericPitchSurround.Location = new System.Drawing.Point(91, 40);
+            this.numericPitchSurround.Maximum = new decimal(new int[] {
             5,
             0,
             0,
             0});
-            this.numericPitchSurrond.Name = "numericPitchSurrond";
-            this.numericPitchSurrond.Size = new System.Drawing.Size(111, 20);
-            this.numericPitchSurrond.TabIndex = 111;
-            this.numericPitchSurrond.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.numericPitchSurrond.ThousandsSeparator = true;
-            this.numericPitchSurrond.ValueChanged += new System.EventHandler(this.numericPitchSurrond_ValueChanged);
+            this.numericPitchSurround.Name = "numericPitchSurround";
+            this.numericPitchSurround.Size = new System.Drawing.Size(111, 20);
+            this.numericPitchSurround.TabIndex = 111;
+            this.numericPitchSurround.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.numericPitchSurround.ThousandsSeparator = true;
+            this.numericPitchSurround.ValueChanged += new System.EventHandler(this.numericPitchSurround_ValueChanged);
             // 
             // labelPitchCondition
             // 
@@ -1866,15 +1862,15 @@ namespace CreationMaster08
             this.labelPitchCondition.Text = "Pitch Condition";
             this.labelPitchCondition.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // labelPitchSurrond
+            // labelPitchSurround
             // 
-            this.labelPitchSurrond.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.labelPitchSurrond.Location = new System.Drawing.Point(6, 40);
-            this.labelPitchSurrond.Name = "labelPitchSurrond";
-            this.labelPitchSurrond.Size = new System.Drawing.Size(92, 20);
-            this.labelPitchSurrond.TabIndex = 110;
-            this.labelPitchSurrond.Text = "Pitch Surround";
-            this.labelPitchSurrond.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labelPitchSurround.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelPitchSurround.Location = new System.Drawing.Point(6, 40);
+            this.labelPitchSurround.Name = "labelPitchSurround";
+            this.labelPitchSurround.Size = new System.Drawing.Size(92, 20);
+            this.labelPitchSurround.TabIndex = 110;
+            this.labelPitchSurround.Text = "Pitch Surround";
+            this.labelPitchSurround.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // groupBox3
             // 
@@ -2721,7 +2717,7 @@ namespace CreationMaster08
             ((System.ComponentModel.ISupportInitialize)(this.numericYearBuilt)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericCapacity)).EndInit();
             this.groupGrass.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.numericPitchSurrond)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericPitchSurround)).EndInit();
             this.groupBox3.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.numericNet)).EndInit();
             this.pageStadiumModel.ResumeLayout(false);
@@ -2769,9 +2765,9 @@ namespace CreationMaster08
 		private System.Windows.Forms.DomainUpDown domainPitchCondition;
 		private System.Windows.Forms.DomainUpDown domainWeather;
 		private System.Windows.Forms.Label labelWeather;
-		public System.Windows.Forms.NumericUpDown numericPitchSurrond;
+		public System.Windows.Forms.NumericUpDown numericPitchSurround;
 		private System.Windows.Forms.Label labelPitchCondition;
-		private System.Windows.Forms.Label labelPitchSurrond;
+		private System.Windows.Forms.Label labelPitchSurround;
         private System.Windows.Forms.ComboBox comboHomeTeam;
         private System.Windows.Forms.CheckBox checkRetractableRoof;
         private System.Windows.Forms.PictureBox pictureHomeTeam;

@@ -95,8 +95,8 @@ namespace CreationMaster08 {
             labeledTrackChemistry.Maximum = teams.MaxValues[FI.teams_teamchemistry];
             labeledTrackOverall.Maximum = teams.MaxValues[FI.teams_overallrating];
             numericCollar.Maximum = kits.MaxValues[FI.teamkits_collargeometry];
-            numericJerseyNumberColorId.Maximum = kits.MaxValues[28];
-            numericShortsNumberColorId.Maximum = kits.MaxValues[29];
+            numericJerseyNumberColorId.Maximum = kits.MaxValues[FI.teamkits_jerseynumbercolorid];
+            numericShortsNumberColorId.Maximum = kits.MaxValues[FI.teamkits_shortsnumbercolorid];
             foreach(ComboBox combo in new ComboBox[] { comboStadiums, comboTrainingStadium, comboOpponent, comboTeamCountry, comboYouthPlayers, comboPrimaryPlayers, comboSecondaryPlayers, comboTeamFormation }) {
                 combo.Items.Clear();
             }

@@ -312,8 +312,8 @@ namespace CreationMaster08
 			// player has left it.
 			if (m_CurrentAvailableTeam != null)
 			{
-				bool exclideYoung = this.pickUpAvailablePlayers.buttonYoungPlayer.Checked;
-				InitListViewPlayersAvailable(m_CurrentAvailableTeam, exclideYoung);
+				bool excludeYoung = this.pickUpAvailablePlayers.buttonYoungPlayer.Checked;
+				InitListViewPlayersAvailable(m_CurrentAvailableTeam, excludeYoung);
 			}
 		}
 

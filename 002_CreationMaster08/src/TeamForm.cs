@@ -509,11 +509,11 @@ namespace CreationMaster08 {
             domainShortNumberPlacement.SelectedIndex = kit.m_shortnumberplacement;
 
             // Kit colour ids are also 1-based indices into FifaEnvironment.Colors.
-            pictureJerseyColor1.BackColor = ((FifaLibrary08.IdColor)FifaLibrary08.FifaEnvironment.Colors[kit.m_jerseycolor1 - 1]).Color;
-            pictureJerseyColor2.BackColor = ((FifaLibrary08.IdColor)FifaLibrary08.FifaEnvironment.Colors[kit.m_jerseycolor2 - 1]).Color;
-            pictureJerseyColor3.BackColor = ((FifaLibrary08.IdColor)FifaLibrary08.FifaEnvironment.Colors[kit.m_jerseycolor3 - 1]).Color;
-            pictureShortNumberColor.BackColor = ((FifaLibrary08.IdColor)FifaLibrary08.FifaEnvironment.Colors[kit.m_shortnumbercolor - 1]).Color;
-            pictureNameColor.BackColor = ((FifaLibrary08.IdColor)FifaLibrary08.FifaEnvironment.Colors[kit.m_namecolor - 1]).Color;
+            pictureJerseyColor1.BackColor = FifaLibrary08.FifaEnvironment.Colors[kit.m_jerseycolor1 - 1].Color;
+            pictureJerseyColor2.BackColor = FifaLibrary08.FifaEnvironment.Colors[kit.m_jerseycolor2 - 1].Color;
+            pictureJerseyColor3.BackColor = FifaLibrary08.FifaEnvironment.Colors[kit.m_jerseycolor3 - 1].Color;
+            pictureShortNumberColor.BackColor = FifaLibrary08.FifaEnvironment.Colors[kit.m_shortnumbercolor - 1].Color;
+            pictureNameColor.BackColor = FifaLibrary08.FifaEnvironment.Colors[kit.m_namecolor - 1].Color;
             Cursor.Current = Cursors.WaitCursor;
             viewer2DKitTexture.Picture = m_CurrentKit.GetKitTexture();
             viewer2DMiniKit.Picture = m_CurrentKit.GetMiniKit();
@@ -665,7 +665,7 @@ namespace CreationMaster08 {
             // Blocks filter events raised while the list is refilled. It is set back at the end.
             m_ChangeAvailablePlayerFlag = false;
             bool youngflag = true;
-            IComparer databasesorter = listViewPlayersAvailable.ListViewItemSorter;
+            IComparer columnSorter = listViewPlayersAvailable.ListViewItemSorter;
             // The sorter is detached during the fill so items are not re-sorted on every Add, then
             // put back at the end.
             listViewPlayersAvailable.ListViewItemSorter = null;
@@ -702,7 +702,7 @@ namespace CreationMaster08 {
             }
             listViewPlayersAvailable.EndUpdate();
             EnableRosterButtons();
-            listViewPlayersAvailable.ListViewItemSorter = databasesorter;
+            listViewPlayersAvailable.ListViewItemSorter = columnSorter;
             m_ChangeAvailablePlayerFlag = true;
         }
 

@@ -919,7 +919,7 @@ namespace FileMaster08
             this.deleteToolStripMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D)));
             this.deleteToolStripMenuItem1.Size = new System.Drawing.Size(184, 22);
             this.deleteToolStripMenuItem1.Text = "Delete";
-            this.deleteToolStripMenuItem1.Click += new System.EventHandler(this.menuDelete_Click_1);
+            this.deleteToolStripMenuItem1.Click += new System.EventHandler(this.menuDeleteInFolder_Click);
             // 
             // renameToolStripMenuItem1
             // 
@@ -1233,8 +1233,8 @@ namespace FileMaster08
 			if (File.Exists(pathfatwatch))
 			{
 				// Do a new Bh
-				BhFile bhCReated = new BhFile(m_CurrentBigFile.Archive ?? m_CurrentBigFile, true);
-				bhCReated.Save();
+				BhFile bhCreated = new BhFile(m_CurrentBigFile.Archive ?? m_CurrentBigFile, true);
+				bhCreated.Save();
 				// Edit fat at once, no save in the archived big!!
 				FatFile fatWatch = new FatFile(pathfatwatch);
 				fatWatch.UpdateBig(m_CurrentBigFile.Archive ?? m_CurrentBigFile);
@@ -1380,28 +1380,28 @@ namespace FileMaster08
 			listBig.Visible = false;
 
 			DirectoryInfo di = new DirectoryInfo(path);
-			FileInfo[] dirs = di.GetFiles();
+			FileInfo[] files = di.GetFiles();
 			
 			listDir.Items.Clear();
 			
-			ListViewItem[] items = new ListViewItem[dirs.Length];
-			for (int i = 0; i < dirs.Length; i++)
+			ListViewItem[] items = new ListViewItem[files.Length];
+			for (int i = 0; i < files.Length; i++)
 			{
-				string ext = Path.GetExtension(dirs[i].Name);
-                string name = Path.GetFileName(dirs[i].Name);
+				string ext = Path.GetExtension(files[i].Name);
+                string name = Path.GetFileName(files[i].Name);
 				items[i] = new ListViewItem(name);
 				// The Tag carries the full path used by copy, cut, delete, rename and edit. Only
 				// files are listed here; folders appear in the tree.
-				items[i].Tag = path + "\\" + dirs[i].Name;
+				items[i].Tag = path + "\\" + files[i].Name;
 				string tipo = DescribeExtension(name);
 				items[i].SubItems.Add(tipo);
-				long size = dirs[i].Length;
+				long size = files[i].Length;
 				items[i].SubItems.Add(size.ToString());
-				items[i].SubItems.Add(dirs[i].LastWriteTime.ToString());
+				items[i].SubItems.Add(files[i].LastWriteTime.ToString());
 				statusBar.Text = "Loading " + i.ToString();
 			}
 			listDir.Items.AddRange(items);
-			statusBar.Text = dirs.Length.ToString() + " file(s) in the folder";
+			statusBar.Text = files.Length.ToString() + " file(s) in the folder";
 		}
 
 		#endregion
@@ -1522,13 +1522,13 @@ namespace FileMaster08
 			statusBar.Text = "Exporting ...";
 
             // Export into a specified folder
-			string fileName = m_ExportFolder;
-			folderBrowser.SelectedPath = fileName;
+			string folder = m_ExportFolder;
+			folderBrowser.SelectedPath = folder;
 			folderBrowser.ShowNewFolderButton = false;
 			DialogResult dr = folderBrowser.ShowDialog(this);
 			if (dr == DialogResult.OK)
 			{
-				fileName = folderBrowser.SelectedPath;
+				folder = folderBrowser.SelectedPath;
 			}
 			else
 			{
@@ -1547,7 +1547,7 @@ namespace FileMaster08
 			for (int i=0; i < listBig.SelectedItems.Count; i++)
 			{
 				string name = listBig.SelectedItems[i].Text;
-				string completePath = fileName + "\\" + name;
+				string completePath = folder + "\\" + name;
 
 				// Know whether we overwrite one or not
 				if (File.Exists(completePath))
@@ -1585,7 +1585,7 @@ namespace FileMaster08
 				}
 				if (overwrite)
 				{
-					m_CurrentBigFile.ExportFile(name, fileName);
+					m_CurrentBigFile.ExportFile(name, folder);
 				}
 			}
 			statusBar.Text = listBig.SelectedItems.Count.ToString() + " file(s) exported";
@@ -2128,7 +2128,7 @@ namespace FileMaster08
 			PasteInFolder();
 		}
 
-		private void menuDelete_Click_1(object sender, System.EventArgs e)
+		private void menuDeleteInFolder_Click(object sender, System.EventArgs e)
 		{
 			DeleteInFolder();
 		}

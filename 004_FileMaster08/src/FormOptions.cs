@@ -64,10 +64,10 @@ namespace FileMaster08 {
 			m_Editors = new String[n+20];
 			int j; 
 			for(j = 0; j < n; j++) {
-				Object[] rows = m_ds.Tables[0].Rows[j].ItemArray;
-				if(rows[0] != DBNull.Value) {
-					m_Extensions[j] = rows[0].ToString();
-					m_Editors[j] = rows[1].ToString();
+				Object[] fields = m_ds.Tables[0].Rows[j].ItemArray;
+				if(fields[0] != DBNull.Value) {
+					m_Extensions[j] = fields[0].ToString();
+					m_Editors[j] = fields[1].ToString();
 					comboExtension.Items.Add(m_Extensions[j]);
 				}
 			}

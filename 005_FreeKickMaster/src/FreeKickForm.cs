@@ -447,8 +447,8 @@ namespace FreeKickMaster
 			// converted back from meters. The spinners accept -50 to 50, so a movement outside
 			// that range makes the assignment throw.
 			m_MovementSema=false;
-			numericMovementX.Value=(decimal)(double)Util.FileToMeters(m_CurrentMovement.m_X);
-			numericMovementY.Value=(decimal)(double)Util.FileToMeters(m_CurrentMovement.m_Y);
+			numericMovementX.Value=(decimal)Util.FileToMeters(m_CurrentMovement.m_X);
+			numericMovementY.Value=(decimal)Util.FileToMeters(m_CurrentMovement.m_Y);
 			m_MovementSema=true;
 		}
 
@@ -726,8 +726,7 @@ namespace FreeKickMaster
 		/// </summary>
 		private void menuHelpFile_Click(object sender, System.EventArgs e) {
 
-			Control control=(Control)this;
-			Help.ShowHelp(control, "FreeKickMaster08.htm");
+			Help.ShowHelp(this, "FreeKickMaster08.htm");
 		}
 
 		/// <summary>
