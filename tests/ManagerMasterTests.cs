@@ -230,7 +230,7 @@ namespace Tests
 			Get<NumericUpDown>(page, "numericHairType").Value = 2;
 			Get<ComboBox>(page, "domainHairColor").SelectedIndex = 2;
 			Assert.Equal(new[] { 2, 3 }, new[] { keeper.m_hairtypeid, keeper.m_haircolorid });
-			Get<CheckBox>(page, "checkShowTexures").Checked = true;
+			Get<CheckBox>(page, "checkShowTextures").Checked = true;
 			Assert.NotNull(Get<Viewer2D>(page, "viewer2DFaceTexture").Picture);
 			Get<CheckBox>(page, "checkShow3D").Checked = true;
 			Assert.Equal(FifaEnvironment.TempFolder + "\\Player.x", Get<Viewer3D>(page, "viewer3D").CurrentFile);

@@ -259,7 +259,7 @@ namespace Tests
 			Assert.Empty(Directory.GetFiles(m_Game.LaunchDir, "ChantB.*"));
 			Assert.Single(Click("menuSong_Click", DialogResult.No));
 			Pick(0);
-			Edit("menuEditSonh_Click");
+			Edit("menuEditSong_Click");
 			Assert.Equal(GameFolder.Snd(GameFolder.Pcm(33)), Audio("Song0.sng"));
 		}
 

@@ -401,9 +401,7 @@ namespace ManagerMaster08
 		{
 			// export
 			string fileName = m_CurrentBall.BallTextureFileName();
-			bool changed = FifaEnvironment.AskAndExportFromZdata(fileName);
-
-			return changed;
+			return FifaEnvironment.AskAndExportFromZdata(fileName);
 		}
 
 		private bool DeleteTexture(object sender)
@@ -534,9 +532,7 @@ namespace ManagerMaster08
 
 		private Ball CreateBall(object sender, object obj)
 		{
-			Ball ball = (Ball)(FifaEnvironment.Balls.CreateNewId());
-
-			return ball;
+			return (Ball)(FifaEnvironment.Balls.CreateNewId());
 		}
 
 		private Ball DeleteBall(object sender, object obj)
@@ -556,9 +552,7 @@ namespace ManagerMaster08
 		{
 			Ball ballSource = (Ball)obj;
 
-			Ball ball = (Ball)(FifaEnvironment.Balls.CloneId(ballSource));
-
-			return ball;
+			return (Ball)(FifaEnvironment.Balls.CloneId(ballSource));
 		}
 
 		public Ball RefreshBall(object sender, object obj)
@@ -590,18 +584,18 @@ namespace ManagerMaster08
 
 		private void buttonExportNear3DModel_Click(object sender, EventArgs e)
 		{
-			string nameOutz = m_CurrentBall.BallNearModelFileName();
+			string fileName = m_CurrentBall.BallNearModelFileName();
 
 			// A null name means there is no near model to export.
-			if (nameOutz != null)
-				FifaEnvironment.AskAndExportFromZdata(nameOutz);
+			if (fileName != null)
+				FifaEnvironment.AskAndExportFromZdata(fileName);
 		}
 
 		private void buttonRemoveNear3DModel_Click(object sender, EventArgs e)
 		{
-			string nameOutz = m_CurrentBall.BallNearModelFileName();
+			string fileName = m_CurrentBall.BallNearModelFileName();
 
-			FifaEnvironment.DeleteFromZdata(nameOutz);
+			FifaEnvironment.DeleteFromZdata(fileName);
 
 			ReloadBall(m_CurrentBall);
 		}
@@ -620,18 +614,18 @@ namespace ManagerMaster08
 
 		private void buttonExportFar3DModel_Click(object sender, EventArgs e)
 		{
-			string nameOutz = m_CurrentBall.BallFarModelFileName();
+			string fileName = m_CurrentBall.BallFarModelFileName();
 
 			// A null name means there is no far model to export.
-			if (nameOutz != null)
-				FifaEnvironment.AskAndExportFromZdata(nameOutz);
+			if (fileName != null)
+				FifaEnvironment.AskAndExportFromZdata(fileName);
 		}
 
 		private void buttonRemoveFar3DModel_Click(object sender, EventArgs e)
 		{
-			string nameOutz = m_CurrentBall.BallFarModelFileName();
+			string fileName = m_CurrentBall.BallFarModelFileName();
 
-			FifaEnvironment.DeleteFromZdata(nameOutz);
+			FifaEnvironment.DeleteFromZdata(fileName);
 
 			ReloadBall(m_CurrentBall);
 		}

@@ -27,7 +27,7 @@ namespace ManagerMaster08
 		private System.Windows.Forms.GroupBox groupManagerIdentity;
 		private System.Windows.Forms.Label labelBirthdate;
 		private System.Windows.Forms.Label labelFirstName;
-		private System.Windows.Forms.Label labelSurame;
+		private System.Windows.Forms.Label labelSurname;
 		private System.Windows.Forms.Label labelCountry;
 		private System.Windows.Forms.DateTimePicker dateBirthDate;
 		private System.Windows.Forms.TextBox textSurname;
@@ -335,12 +335,12 @@ namespace ManagerMaster08
 				// player-based details can only choose from that roster. Requires at least one
 				// manager, and that manager must have a team.
 				Manager TmpManager = ( Manager )FifaEnvironment.Managers[ 0 ];
-				Player[]		paPlayers = new Player[ ( ( Team )TmpManager.m_Team ).m_Roster.Count ];
+				Player[]		paPlayers = new Player[ TmpManager.m_Team.m_Roster.Count ];
 				TeamPlayer		tmpTeamPlayer;
 
 				for ( int i = 0; i < paPlayers.Length; i++ )
 				{
-					tmpTeamPlayer  = ( TeamPlayer )( ( Team )TmpManager.m_Team ).m_Roster[i];
+					tmpTeamPlayer  = ( TeamPlayer )TmpManager.m_Team.m_Roster[i];
 					paPlayers[i]   = tmpTeamPlayer.m_Player;
 				}
 				m_Players = paPlayers;
@@ -410,7 +410,7 @@ namespace ManagerMaster08
 			numericStaffId.Value = ( decimal )m_CurrentManager.m_picture_id;
 			if ( m_CurrentManager.m_Team != null)
 			{
-				viewer2DGuiLogo.Picture = (( Team )m_CurrentManager.m_Team).GetGuiLogo( );
+				viewer2DGuiLogo.Picture = m_CurrentManager.m_Team.GetGuiLogo( );
 				// The team picker is shown only for managers with a positive Id, while the logo is
 				// shown for any manager that has a team.
 				comboTeam.Visible = m_CurrentManager.Id > 0;
@@ -602,9 +602,7 @@ namespace ManagerMaster08
 
 		private string GetStaffPrefix()
 		{
-			string prefix = "m";
-
-			return prefix;
+			return "m";
 		}
 
 		private string GetStaffBigFileName()
@@ -1165,7 +1163,7 @@ namespace ManagerMaster08
 					// Keeps the team reference and m_team_id in step and refreshes the logo.
 					m_CurrentManager.m_Team = team;
 					m_CurrentManager.m_team_id = team.Id;
-					viewer2DGuiLogo.Picture = ( ( Team )team ).GetGuiLogo( );
+					viewer2DGuiLogo.Picture = team.GetGuiLogo( );
 				}
 			}
 		}
@@ -1242,7 +1240,7 @@ namespace ManagerMaster08
 			this.comboCountry = new System.Windows.Forms.ComboBox( );
 			this.labelBirthdate = new System.Windows.Forms.Label( );
 			this.labelFirstName = new System.Windows.Forms.Label( );
-			this.labelSurame = new System.Windows.Forms.Label( );
+			this.labelSurname = new System.Windows.Forms.Label( );
 			this.labelCountry = new System.Windows.Forms.Label( );
 			this.groupManagerState = new System.Windows.Forms.GroupBox( );
 			this.numericPoints = new System.Windows.Forms.NumericUpDown( );
@@ -1387,7 +1385,7 @@ namespace ManagerMaster08
 			this.groupManagerIdentity.Controls.Add( this.comboCountry );
 			this.groupManagerIdentity.Controls.Add( this.labelBirthdate );
 			this.groupManagerIdentity.Controls.Add( this.labelFirstName );
-			this.groupManagerIdentity.Controls.Add( this.labelSurame );
+			this.groupManagerIdentity.Controls.Add( this.labelSurname );
 			this.groupManagerIdentity.Controls.Add( this.labelCountry );
 			this.groupManagerIdentity.Controls.Add( this.viewer2DStaff );
 			this.groupManagerIdentity.Location = new System.Drawing.Point( 3, 3 );
@@ -1456,15 +1454,15 @@ namespace ManagerMaster08
 			this.labelFirstName.Text = "Name";
 			this.labelFirstName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// labelSurame
+			// labelSurname
 			// 
-			this.labelSurame.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.labelSurame.Location = new System.Drawing.Point( 114, 64 );
-			this.labelSurame.Name = "labelSurame";
-			this.labelSurame.Size = new System.Drawing.Size( 55, 20 );
-			this.labelSurame.TabIndex = 157;
-			this.labelSurame.Text = "Surname";
-			this.labelSurame.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labelSurname.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+			this.labelSurname.Location = new System.Drawing.Point( 114, 64 );
+			this.labelSurname.Name = "labelSurname";
+			this.labelSurname.Size = new System.Drawing.Size( 55, 20 );
+			this.labelSurname.TabIndex = 157;
+			this.labelSurname.Text = "Surname";
+			this.labelSurname.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// labelCountry
 			// 

@@ -112,7 +112,6 @@ namespace ManagerMaster08
     {
       if (m_IsNew)
       {
-        object o = m_NewObject;
         if (m_ReplacedObject != null)
           m_IsNew = false;
         else
@@ -1666,10 +1665,10 @@ namespace ManagerMaster08
         tournament.Id = id;
         for (int c = 0; c < tournament.m_NTurns; c++)
         {
-          Turn turn = (Turn)tournament.m_Turns[c];
+          Turn turn = tournament.m_Turns[c];
           for (int d = 0; d < turn.m_NGroups; d++)
           {
-            Group group = (Group)turn.m_Groups[d];
+            Group group = turn.m_Groups[d];
             group.m_Rtsg.TournamentId = tournament.Id;
             for (int e = 0; e < group.m_NSquads; e++)
             {

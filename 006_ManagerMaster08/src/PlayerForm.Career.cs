@@ -27,7 +27,7 @@ namespace ManagerMaster08
 			{
 				viewer2DPlayerGui.Picture = (Image)m_CurrentPlayer.GetPhoto();
 			}
-			if (checkShow3D.Checked || checkShowTexures.Checked)
+			if (checkShow3D.Checked || checkShowTextures.Checked)
 			{
 				// Textures and the 3D head are rebuilt only for players using the generic model.
 				if (!m_CurrentPlayer.HasSpecificHeadModel)

@@ -53,7 +53,7 @@ namespace ManagerMaster08
             this.buttonGetId = NewButton(g, "New id", 310, 17, 100, this.buttonGetId_Click);
             this.labelFirstName = NewLabel(g, "First name", 145, 46);
             this.textFirstName = NewText(g, 225, 44, this.textFirstName_TextChanged);
-            this.labelSurame = NewLabel(g, "Surname", 145, 72);
+            this.labelSurname = NewLabel(g, "Surname", 145, 72);
             this.textSurname = NewText(g, 225, 70, this.textSurname_TextChanged);
             this.labelJerseyName = NewLabel(g, "Jersey name", 145, 98);
             this.textJerseyName = NewText(g, 225, 96, this.textJerseyName_TextChanged);
@@ -88,7 +88,7 @@ namespace ManagerMaster08
             this.domainSleeves = NewDomain(g, 80, 18, 60, Codes(0, 3), this.domainSleeves_SelectedItemChanged);
             this.labelSocks = NewLabel(g, "Socks", 200, 20);
             this.domainSocks = NewDomain(g, 250, 18, 60, Codes(0, 3), this.domainSocks_SelectedItemChanged);
-            this.labelAccesories = NewLabel(g, "Accessories", 8, 46);
+            this.labelAccessories = NewLabel(g, "Accessories", 8, 46);
             this.domainAccessory1 = NewDomain(g, 80, 44, 60, Codes(0, 20), this.domainAccessory1_SelectedItemChanged);
             this.domainAccessory2 = NewDomain(g, 80, 70, 60, Codes(0, 20), this.domainAccessory2_SelectedItemChanged);
             this.domainAccessory3 = NewDomain(g, 80, 96, 60, Codes(0, 20), this.domainAccessory3_SelectedItemChanged);
@@ -105,7 +105,7 @@ namespace ManagerMaster08
             this.viewer2DShoes = NewViewer(g, 200, 72, 128);
             this.viewer2DShoes.ButtonStripVisible = false;
 
-            g = this.groupPlayFirTeam = NewGroup(this.flowPanel, "Teams", 250, 235);
+            g = this.groupPlayForTeam = NewGroup(this.flowPanel, "Teams", 250, 235);
             this.listViewPlayingTeams = new ListView();
             this.listViewPlayingTeams.SetBounds(8, 18, 234, 90);
             this.listViewPlayingTeams.View = View.List;
@@ -113,7 +113,7 @@ namespace ManagerMaster08
             this.listViewPlayingTeams.MultiSelect = false;
             this.listViewPlayingTeams.DoubleClick += new EventHandler(this.listViewPlayingTeams_DoubleClick);
             g.Controls.Add(this.listViewPlayingTeams);
-            this.labelWouldSignGor = NewLabel(g, "Would sign for", 8, 114);
+            this.labelWouldSignFor = NewLabel(g, "Would sign for", 8, 114);
             this.comboSignFor = NewCombo(g, 8, 130, 234, null, this.comboSignFor_SelectedIndexChanged);
             this.labelWouldNotSignFor = NewLabel(g, "Would not sign for", 8, 156);
             this.comboNotSignFor = NewCombo(g, 8, 172, 234, null, this.comboNotSignFor_SelectedIndexChanged);
@@ -150,7 +150,7 @@ namespace ManagerMaster08
             this.buttonRandomVeryGood = NewButton(g, "Very good", 192, 70, 90, this.buttonRandomVeryGood_Click);
             this.buttonRandomSuperstar = NewButton(g, "Superstar", 8, 96, 90, this.buttonRandomSuperstar_Click);
 
-            g = this.groupGoalkeperSkills = NewGroup(this.flowPanelSkills, "Goalkeeping", 290, 48);
+            g = this.groupGoalkeeperSkills = NewGroup(this.flowPanelSkills, "Goalkeeping", 290, 48);
             this.numericGoalkeeperSkills = NewNumeric(g, 8, 18, 60, 99, this.numericGoalkeeperSkills_ValueChanged);
             this.trackDiving = NewSlider(g, "Diving", out this.labelDiving, this.trackDiving_ValueChanged);
             this.trackHandling = NewSlider(g, "Handling", out this.labelHandling, this.trackHandling_ValueChanged);
@@ -218,7 +218,7 @@ namespace ManagerMaster08
             this.checkFlexible = NewCheck(g, "Flexible", this.checkFlexible_CheckedChanged);
             this.checkMediaDarling = NewCheck(g, "Media darling", this.checkMediaDarling_CheckedChanged);
             this.checkFansFavourite = NewCheck(g, "Fans' favourite", this.checkFansFavourite_CheckedChanged);
-            this.checkAmbition = NewCheck(g, "Ambition", this.checkAmbitionn_CheckedChanged);
+            this.checkAmbition = NewCheck(g, "Ambition", this.checkAmbition_CheckedChanged);
             this.checkAdaptability = NewCheck(g, "Adaptability", this.checkAdaptability_CheckedChanged);
 
             g = this.groupNegativeAttributes = NewGroup(this.flowPanelSkills, "Negative traits", 290, 20);
@@ -246,8 +246,8 @@ namespace ManagerMaster08
             this.buttonRandomizeAppearance = NewButton(g, "Randomize", 8, 176, 120, this.buttonRandomizeAppearance_Click);
             this.viewer2DPlayerGui = NewViewer(g, 300, 16, 128);
 
-            g = this.groupBoxApperance = NewGroup(this.flowPanelFace, "Face and hair textures", 290, 20);
-            this.checkShowTexures = NewCheck(g, "Show", this.checkShowTexures_CheckedChanged);
+            g = this.groupBoxAppearance = NewGroup(this.flowPanelFace, "Face and hair textures", 290, 20);
+            this.checkShowTextures = NewCheck(g, "Show", this.checkShowTextures_CheckedChanged);
             this.viewer2DFaceTexture = NewViewer(g, 8, 42, 128);
             this.viewer2DHairTexture = NewViewer(g, 150, 42, 128);
             g.Height = 200;

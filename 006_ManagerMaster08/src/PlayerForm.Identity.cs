@@ -417,7 +417,7 @@ namespace ManagerMaster08
 			m_CurrentPlayer.m_adaptability = checkAdaptability.Checked;
 		}
 
-		private void checkAmbitionn_CheckedChanged(object sender, System.EventArgs e)
+		private void checkAmbition_CheckedChanged(object sender, System.EventArgs e)
 		{
 			m_CurrentPlayer.m_ambition = checkAmbition.Checked;
 		}
@@ -577,7 +577,7 @@ namespace ManagerMaster08
 				// Textures are rebuilt only when the 3D view or the texture view is on, so the
 				// work is skipped when nothing would show it. A player's own face texture is kept
 				// and never cleaned here.
-				if (checkShow3D.Checked || checkShowTexures.Checked)
+				if (checkShow3D.Checked || checkShowTextures.Checked)
 				{
 					if (!m_CurrentPlayer.HasSpecificFaceTexture)
 					{
@@ -600,7 +600,7 @@ namespace ManagerMaster08
 					viewer2DPlayerGui.Picture = m_CurrentPlayer.GetPhoto();
 				}
 
-				if (checkShow3D.Checked || checkShowTexures.Checked)
+				if (checkShow3D.Checked || checkShowTextures.Checked)
 				{
 					if (!m_CurrentPlayer.HasSpecificHairTexture)
 					{
@@ -623,7 +623,7 @@ namespace ManagerMaster08
 					viewer2DPlayerGui.Picture = m_CurrentPlayer.GetPhoto();
 				}
 
-				if (checkShow3D.Checked || checkShowTexures.Checked)
+				if (checkShow3D.Checked || checkShowTextures.Checked)
 				{
 					// The facial hair change is gated on a specific hair texture, but it is the
 					// face texture that gets cleaned.
@@ -648,7 +648,7 @@ namespace ManagerMaster08
 					viewer2DPlayerGui.Picture = m_CurrentPlayer.GetPhoto();
 				}
 
-				if (checkShow3D.Checked || checkShowTexures.Checked)
+				if (checkShow3D.Checked || checkShowTextures.Checked)
 				{
 					// Hair colour can affect both the face texture and the hair texture, so both
 					// caches are cleared.
@@ -682,7 +682,7 @@ namespace ManagerMaster08
 					viewer2DPlayerGui.Picture = m_CurrentPlayer.GetPhoto();
 				}
 
-				if (checkShow3D.Checked || checkShowTexures.Checked)
+				if (checkShow3D.Checked || checkShowTextures.Checked)
 				{
 					// Head type only matters when no specific head model is present. In that case
 					// both textures are cleared so they are rebuilt for the new head.
@@ -702,7 +702,7 @@ namespace ManagerMaster08
 			ShowHead3D();
 		}
 		
-		private void checkShowTexures_CheckedChanged(object sender, System.EventArgs e)
+		private void checkShowTextures_CheckedChanged(object sender, System.EventArgs e)
 		{
 			GetAndShowTextures();
 		}

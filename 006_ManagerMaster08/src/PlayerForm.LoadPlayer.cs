@@ -330,7 +330,7 @@ namespace ManagerMaster08
         {
             // Textures are loaded only while the checkbox is set; otherwise both viewers are
             // emptied and disabled.
-            if (this.checkShowTexures.Checked)
+            if (this.checkShowTextures.Checked)
             {
                 Player player = (Player)this.m_CurrentPlayer;
                 this.viewer2DFaceTexture.Picture = player.GetFaceTexture();
@@ -490,8 +490,7 @@ namespace ManagerMaster08
 
         private FifaLibrary08.Player CreatePlayer(object sender, object obj)
         {
-            FifaLibrary08.Player newPlayer = (Player)FifaEnvironment.Players.CreateNewId();
-            return newPlayer;
+            return (Player)FifaEnvironment.Players.CreateNewId();
         }
 
         private FifaLibrary08.Player DeletePlayer(object sender, object obj)
@@ -514,8 +513,7 @@ namespace ManagerMaster08
         private FifaLibrary08.Player ClonePlayer(object sender, object obj)
         {
             FifaLibrary08.Player oldPlayer = (FifaLibrary08.Player)obj;
-            FifaLibrary08.Player newPlayer = (FifaLibrary08.Player)FifaEnvironment.Players.CloneId(oldPlayer);
-            return newPlayer;
+            return (FifaLibrary08.Player)FifaEnvironment.Players.CloneId(oldPlayer);
         }
 
         private void tabEditPlayer_SelectedIndexChanged(object sender, EventArgs e)

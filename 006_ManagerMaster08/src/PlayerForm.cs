@@ -51,7 +51,7 @@ namespace ManagerMaster08
         private System.Windows.Forms.Label labelSocks;
         private System.Windows.Forms.DomainUpDown domainSocks;
         private System.Windows.Forms.DomainUpDown domainSleeves;
-        private System.Windows.Forms.Label labelAccesories;
+        private System.Windows.Forms.Label labelAccessories;
         private System.Windows.Forms.PictureBox pictureColorAcc2;
         private System.Windows.Forms.PictureBox pictureColorAcc3;
         private System.Windows.Forms.PictureBox pictureColorAcc4;
@@ -63,12 +63,12 @@ namespace ManagerMaster08
         private System.Windows.Forms.DomainUpDown domainAccessory2;
         private System.Windows.Forms.DomainUpDown domainAccessory1;
         private FifaControls08.Viewer2D viewer2DShoes;
-        private System.Windows.Forms.GroupBox groupPlayFirTeam;
+        private System.Windows.Forms.GroupBox groupPlayForTeam;
         private System.Windows.Forms.ListView listViewPlayingTeams;
         private System.Windows.Forms.ComboBox comboNotSignFor;
         private System.Windows.Forms.ComboBox comboSignFor;
         private System.Windows.Forms.Label labelWouldNotSignFor;
-        private System.Windows.Forms.Label labelWouldSignGor;
+        private System.Windows.Forms.Label labelWouldSignFor;
         private System.Windows.Forms.ComboBox comboClubTeam;
         private System.Windows.Forms.Button buttonCallNationalTeam;
         private System.Windows.Forms.Button buttonRemoveNationalTeam;
@@ -102,7 +102,7 @@ namespace ManagerMaster08
         private System.Windows.Forms.DomainUpDown domainPreferredFoot;
         private System.Windows.Forms.Label labelLegs;
         private System.Windows.Forms.Label labelBody;
-        private System.Windows.Forms.Label labelSurame;
+        private System.Windows.Forms.Label labelSurname;
         private System.Windows.Forms.Label labelPreferredFoot;
         private System.Windows.Forms.Label labelWeight;
         private System.Windows.Forms.ImageList imageListTeamLogos;
@@ -115,7 +115,7 @@ namespace ManagerMaster08
         private System.Windows.Forms.ToolStripButton buttonImport3DModel;
         private System.Windows.Forms.ToolStripButton buttonExport3DModel;
         private System.Windows.Forms.ToolStripButton buttonRemove3DModel;
-        private System.Windows.Forms.GroupBox groupBoxApperance;
+        private System.Windows.Forms.GroupBox groupBoxAppearance;
         private FifaControls08.Viewer2D viewer2DFaceTexture;
         private FifaControls08.Viewer2D viewer2DHairTexture;
         private System.Windows.Forms.GroupBox groupBox2;
@@ -145,7 +145,7 @@ namespace ManagerMaster08
         private System.Windows.Forms.Button buttonRandomGood;
         private System.Windows.Forms.Button buttonRandomAverage;
         private System.Windows.Forms.Button buttonRandomPoor;
-        private System.Windows.Forms.GroupBox groupGoalkeperSkills;
+        private System.Windows.Forms.GroupBox groupGoalkeeperSkills;
         private System.Windows.Forms.Label labelDiving;
         private System.Windows.Forms.Label labelPositioning;
         private System.Windows.Forms.Label labelReflexes;
@@ -254,7 +254,7 @@ namespace ManagerMaster08
         private FifaControls08.Viewer2D viewer2DPlayerGui;
         private System.Windows.Forms.DomainUpDown domainLowmedhairtypeid;
         private System.Windows.Forms.CheckBox checkShow3D;
-        private System.Windows.Forms.CheckBox checkShowTexures;
+        private System.Windows.Forms.CheckBox checkShowTextures;
         /// <summary>
         /// This field is public, so its instance can be reached from outside the form. Renaming it
         /// or narrowing its access affects code beyond this class.

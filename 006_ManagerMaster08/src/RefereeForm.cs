@@ -32,7 +32,7 @@ namespace ManagerMaster08
         private System.Windows.Forms.Label labelCountryReferee;
         private System.Windows.Forms.Label labelFirstNameReferee;
         private System.Windows.Forms.Label labelSurnameReferee;
-		private System.Windows.Forms.GroupBox groupBoxApperance;
+		private System.Windows.Forms.GroupBox groupBoxAppearance;
 		private FifaControls08.Viewer2D viewer2DHairTexture;
 		private FifaControls08.Viewer2D viewer2DFaceTexture;
 		private System.Windows.Forms.ToolStrip tool3D;
@@ -42,7 +42,7 @@ namespace ManagerMaster08
 		private FifaControls08.Viewer3D viewer3D;
 		private System.Windows.Forms.GroupBox groupBox3D;
 		private System.Windows.Forms.CheckBox checkShow3D;
-		private System.Windows.Forms.CheckBox checkShowTexures;
+		private System.Windows.Forms.CheckBox checkShowTextures;
 
 		public RefereeForm()
 		{
@@ -113,9 +113,7 @@ namespace ManagerMaster08
 
 		private Referee CreateReferee(object sender, object obj)
 		{
-			Referee referee = (Referee)FifaEnvironment.Referees.CreateNewId();
-
-			return referee;
+			return (Referee)FifaEnvironment.Referees.CreateNewId();
 		}
 
         	private Referee DeleteReferee(object sender, object obj)
@@ -134,9 +132,7 @@ namespace ManagerMaster08
 		{
 			Referee referee = (Referee)obj;
 
-			Referee clonedReferee = (Referee)FifaEnvironment.Referees.CloneId(referee);
-
-			return clonedReferee;
+			return (Referee)FifaEnvironment.Referees.CloneId(referee);
 		}
         
         public Referee RefreshReferee(object sender, object obj)
@@ -227,7 +223,7 @@ namespace ManagerMaster08
 		private void GetAndShowTextures()
 		{
 			// Textures are read only here, when a referee loads.
-			if (checkShowTexures.Checked)
+			if (checkShowTextures.Checked)
 			{
 				viewer2DFaceTexture.Picture = m_CurrentReferee.GetFaceTexture();
 				viewer2DHairTexture.Picture = m_CurrentReferee.GetHairTexture();
@@ -394,8 +390,8 @@ namespace ManagerMaster08
 			this.buttonImport3DModel = new System.Windows.Forms.ToolStripButton();
 			this.buttonExport3DModel = new System.Windows.Forms.ToolStripButton();
 			this.buttonRemove3DModel = new System.Windows.Forms.ToolStripButton();
-			this.groupBoxApperance = new System.Windows.Forms.GroupBox();
-			this.checkShowTexures = new System.Windows.Forms.CheckBox();
+			this.groupBoxAppearance = new System.Windows.Forms.GroupBox();
+			this.checkShowTextures = new System.Windows.Forms.CheckBox();
 			this.viewer2DFaceTexture = new FifaControls08.Viewer2D();
 			this.viewer2DHairTexture = new FifaControls08.Viewer2D();
 			this.groupRefereeIdentity = new System.Windows.Forms.GroupBox();
@@ -410,7 +406,7 @@ namespace ManagerMaster08
 			this.flowPanelReferee.SuspendLayout();
 			this.groupBox3D.SuspendLayout();
 			this.tool3D.SuspendLayout();
-			this.groupBoxApperance.SuspendLayout();
+			this.groupBoxAppearance.SuspendLayout();
 			this.groupRefereeIdentity.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -418,7 +414,7 @@ namespace ManagerMaster08
 			// 
 			this.flowPanelReferee.AutoScroll = true;
 			this.flowPanelReferee.Controls.Add(this.groupBox3D);
-			this.flowPanelReferee.Controls.Add(this.groupBoxApperance);
+			this.flowPanelReferee.Controls.Add(this.groupBoxAppearance);
 			this.flowPanelReferee.Controls.Add(this.groupRefereeIdentity);
 			this.flowPanelReferee.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.flowPanelReferee.Location = new System.Drawing.Point(0, 25);
@@ -510,30 +506,30 @@ namespace ManagerMaster08
 			this.buttonRemove3DModel.Text = "Remove 3D Model";
 			this.buttonRemove3DModel.Click += new System.EventHandler(this.buttonRemove3DModel_Click);
 			// 
-			// groupBoxApperance
+			// groupBoxAppearance
 			// 
-			this.groupBoxApperance.Controls.Add(this.checkShowTexures);
-			this.groupBoxApperance.Controls.Add(this.viewer2DFaceTexture);
-			this.groupBoxApperance.Controls.Add(this.viewer2DHairTexture);
-			this.groupBoxApperance.Location = new System.Drawing.Point(275, 3);
-			this.groupBoxApperance.Name = "groupBoxApperance";
-			this.groupBoxApperance.Size = new System.Drawing.Size(395, 188);
-			this.groupBoxApperance.TabIndex = 81;
-			this.groupBoxApperance.TabStop = false;
-			this.groupBoxApperance.Text = "Face Textures";
+			this.groupBoxAppearance.Controls.Add(this.checkShowTextures);
+			this.groupBoxAppearance.Controls.Add(this.viewer2DFaceTexture);
+			this.groupBoxAppearance.Controls.Add(this.viewer2DHairTexture);
+			this.groupBoxAppearance.Location = new System.Drawing.Point(275, 3);
+			this.groupBoxAppearance.Name = "groupBoxAppearance";
+			this.groupBoxAppearance.Size = new System.Drawing.Size(395, 188);
+			this.groupBoxAppearance.TabIndex = 81;
+			this.groupBoxAppearance.TabStop = false;
+			this.groupBoxAppearance.Text = "Face Textures";
 			// 
-			// checkShowTexures
+			// checkShowTextures
 			// 
-			this.checkShowTexures.AutoSize = true;
-			this.checkShowTexures.Checked = true;
-			this.checkShowTexures.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.checkShowTexures.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-			this.checkShowTexures.Location = new System.Drawing.Point(9, 15);
-			this.checkShowTexures.Name = "checkShowTexures";
-			this.checkShowTexures.Size = new System.Drawing.Size(53, 17);
-			this.checkShowTexures.TabIndex = 86;
-			this.checkShowTexures.Text = "Show";
-			this.checkShowTexures.UseVisualStyleBackColor = true;
+			this.checkShowTextures.AutoSize = true;
+			this.checkShowTextures.Checked = true;
+			this.checkShowTextures.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.checkShowTextures.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+			this.checkShowTextures.Location = new System.Drawing.Point(9, 15);
+			this.checkShowTextures.Name = "checkShowTextures";
+			this.checkShowTextures.Size = new System.Drawing.Size(53, 17);
+			this.checkShowTextures.TabIndex = 86;
+			this.checkShowTextures.Text = "Show";
+			this.checkShowTextures.UseVisualStyleBackColor = true;
 			// 
 			// viewer2DFaceTexture
 			// 
@@ -692,8 +688,8 @@ namespace ManagerMaster08
 			this.groupBox3D.PerformLayout();
 			this.tool3D.ResumeLayout(false);
 			this.tool3D.PerformLayout();
-			this.groupBoxApperance.ResumeLayout(false);
-			this.groupBoxApperance.PerformLayout();
+			this.groupBoxAppearance.ResumeLayout(false);
+			this.groupBoxAppearance.PerformLayout();
 			this.groupRefereeIdentity.ResumeLayout(false);
 			this.groupRefereeIdentity.PerformLayout();
 			this.ResumeLayout(false);

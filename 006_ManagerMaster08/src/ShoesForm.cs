@@ -254,8 +254,7 @@ namespace ManagerMaster08
 
         private Shoes CreateShoes(object sender, object obj)
         {
-            FifaLibrary08.Shoes newShoes = (FifaLibrary08.Shoes) FifaEnvironment.Shoes.CreateNewId();
-            return newShoes;
+            return (FifaLibrary08.Shoes) FifaEnvironment.Shoes.CreateNewId();
         }
 
         private Shoes DeleteShoes(object sender, object obj)
@@ -271,8 +270,7 @@ namespace ManagerMaster08
         private Shoes CloneShoes(object sender, object obj)
         {
             FifaLibrary08.Shoes shoes = (FifaLibrary08.Shoes)obj;
-            FifaLibrary08.Shoes cloneShoes = (FifaLibrary08.Shoes)FifaEnvironment.Shoes.CloneId(shoes);
-            return cloneShoes;
+            return (FifaLibrary08.Shoes)FifaEnvironment.Shoes.CloneId(shoes);
         }
 
         public Shoes RefreshShoes(object sender, object obj)
@@ -317,7 +315,7 @@ namespace ManagerMaster08
         {
             // The texture is rewritten to the temp folder on every call, so the 3D view always
             // uses the texture in the 2D viewer.
-            string zdatafile = FifaEnvironment.TempFolder + "\\boots.png";
+            string texturePath = FifaEnvironment.TempFolder + "\\boots.png";
             string xFilename = FifaEnvironment.TempFolder + "\\boots.x";
             string templateFile = FifaEnvironment.LaunchDir + "\\Templates\\boots.x";
             
@@ -325,7 +323,7 @@ namespace ManagerMaster08
             if (boot != null && this.checkShow3D.Checked)
             {
                 ImageFormat imageFormat = ImageFormat.Png;
-                boot.Save(zdatafile, imageFormat);
+                boot.Save(texturePath, imageFormat);
 
                 // The template model is copied only when boots.x is missing. An existing boots.x
                 // in the temp folder is reused as is.

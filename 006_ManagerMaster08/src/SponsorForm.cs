@@ -381,9 +381,7 @@ namespace ManagerMaster08
 
         private Sponsor CreateSponsor(object sender, object obj)
         {
-            var sponsor = (Sponsor) FifaEnvironment.Sponsors.CreateNewId();
-
-            return sponsor;
+            return (Sponsor) FifaEnvironment.Sponsors.CreateNewId();
         }
 
         private Sponsor DeleteSponsor(object sender, object obj)

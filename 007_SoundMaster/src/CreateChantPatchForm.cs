@@ -171,16 +171,16 @@ namespace SoundMaster
         private void buttonCreatePatch_Click( object sender, EventArgs e )
         {
             /// <b> let the user select the patch path </b>
-            SaveFileDialog openFileDialog = new SaveFileDialog();
-            openFileDialog.Filter = "Sound Patches (*.smp)|*.smp";
-            openFileDialog.Title = "Specify the patch file name";
-            openFileDialog.InitialDirectory = FifaEnvironment.ExportFolder;
-			DialogResult result = openFileDialog.ShowDialog();
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "Sound Patches (*.smp)|*.smp";
+            saveFileDialog.Title = "Specify the patch file name";
+            saveFileDialog.InitialDirectory = FifaEnvironment.ExportFolder;
+			DialogResult result = saveFileDialog.ShowDialog();
 
             String patchFilePath;
             if ( result == DialogResult.OK )
             {
-                patchFilePath = openFileDialog.FileName;
+                patchFilePath = saveFileDialog.FileName;
             }
             else
             {

@@ -40,7 +40,7 @@ namespace SoundMaster
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
-            this.toolStripFIlter = new System.Windows.Forms.ToolStrip();
+            this.toolStripFilter = new System.Windows.Forms.ToolStrip();
             this.toolStripLabel4 = new System.Windows.Forms.ToolStripLabel();
             this.textId = new System.Windows.Forms.ToolStripTextBox();
             this.comboSearch = new System.Windows.Forms.ToolStripComboBox();
@@ -165,7 +165,7 @@ namespace SoundMaster
             this.createChantsPatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadChantsPatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuCommentaryPatch = new System.Windows.Forms.ToolStripMenuItem();
-            this.creatCommentaryPatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createCommentaryPatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadCommentaryPatchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripAudioFolder = new System.Windows.Forms.ToolStrip();
             this.labelRootFolder = new System.Windows.Forms.ToolStripLabel();
@@ -175,7 +175,7 @@ namespace SoundMaster
             this.speechPatchDataSet = new SoundMaster.SpeechPatchDataSet();
             this.panelLeft.SuspendLayout();
             this.panelLeftTop.SuspendLayout();
-            this.toolStripFIlter.SuspendLayout();
+            this.toolStripFilter.SuspendLayout();
             this.toolStripLeft.SuspendLayout();
             this.panelLeftBottom.SuspendLayout();
             this.panelChantDetails.SuspendLayout();
@@ -214,7 +214,7 @@ namespace SoundMaster
             this.panelLeftTop.Controls.Add(this.listChants);
             this.panelLeftTop.Controls.Add(this.listPatchSpeech);
             this.panelLeftTop.Controls.Add(this.listPatchChants);
-            this.panelLeftTop.Controls.Add(this.toolStripFIlter);
+            this.panelLeftTop.Controls.Add(this.toolStripFilter);
             this.panelLeftTop.Controls.Add(this.toolStripLeft);
             this.panelLeftTop.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelLeftTop.Location = new System.Drawing.Point(0, 3);
@@ -332,10 +332,10 @@ namespace SoundMaster
             this.columnHeader4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.columnHeader4.Width = 98;
             // 
-            // toolStripFIlter
+            // toolStripFilter
             // 
-            this.toolStripFIlter.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            this.toolStripFIlter.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripFilter.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.toolStripFilter.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripLabel4,
             this.textId,
             this.comboSearch,
@@ -350,12 +350,12 @@ namespace SoundMaster
             this.comboFilter,
             this.toolStripLabel3,
             this.comboBy});
-            this.toolStripFIlter.Location = new System.Drawing.Point(0, 25);
-            this.toolStripFIlter.Name = "toolStripFIlter";
-            this.toolStripFIlter.Size = new System.Drawing.Size(788, 25);
-            this.toolStripFIlter.TabIndex = 7;
-            this.toolStripFIlter.Text = "toolStripFIlter";
-            this.toolStripFIlter.Visible = false;
+            this.toolStripFilter.Location = new System.Drawing.Point(0, 25);
+            this.toolStripFilter.Name = "toolStripFilter";
+            this.toolStripFilter.Size = new System.Drawing.Size(788, 25);
+            this.toolStripFilter.TabIndex = 7;
+            this.toolStripFilter.Text = "toolStripFIlter";
+            this.toolStripFilter.Visible = false;
             // 
             // toolStripLabel4
             // 
@@ -1520,7 +1520,7 @@ namespace SoundMaster
             this.editSongToolStripMenuItem.Name = "editSongToolStripMenuItem";
             this.editSongToolStripMenuItem.Size = new System.Drawing.Size(144, 22);
             this.editSongToolStripMenuItem.Text = "Edit Song";
-            this.editSongToolStripMenuItem.Click += new System.EventHandler(this.menuEditSonh_Click);
+            this.editSongToolStripMenuItem.Click += new System.EventHandler(this.menuEditSong_Click);
             // 
             // menuOptions
             // 
@@ -1607,21 +1607,21 @@ namespace SoundMaster
             // menuCommentaryPatch
             // 
             this.menuCommentaryPatch.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.creatCommentaryPatchToolStripMenuItem,
+            this.createCommentaryPatchToolStripMenuItem,
             this.loadCommentaryPatchToolStripMenuItem});
             this.menuCommentaryPatch.Name = "menuCommentaryPatch";
             this.menuCommentaryPatch.Size = new System.Drawing.Size(46, 20);
             this.menuCommentaryPatch.Text = "Patch";
             this.menuCommentaryPatch.Visible = false;
             // 
-            // creatCommentaryPatchToolStripMenuItem
+            // createCommentaryPatchToolStripMenuItem
             // 
-            this.creatCommentaryPatchToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("creatCommentaryPatchToolStripMenuItem.Image")));
-            this.creatCommentaryPatchToolStripMenuItem.ImageTransparentColor = System.Drawing.Color.Fuchsia;
-            this.creatCommentaryPatchToolStripMenuItem.Name = "creatCommentaryPatchToolStripMenuItem";
-            this.creatCommentaryPatchToolStripMenuItem.Size = new System.Drawing.Size(212, 22);
-            this.creatCommentaryPatchToolStripMenuItem.Text = "Create Commentary Patch";
-            this.creatCommentaryPatchToolStripMenuItem.Click += new System.EventHandler(this.menuCreateCommentaryPatch_Click);
+            this.createCommentaryPatchToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createCommentaryPatchToolStripMenuItem.Image")));
+            this.createCommentaryPatchToolStripMenuItem.ImageTransparentColor = System.Drawing.Color.Fuchsia;
+            this.createCommentaryPatchToolStripMenuItem.Name = "createCommentaryPatchToolStripMenuItem";
+            this.createCommentaryPatchToolStripMenuItem.Size = new System.Drawing.Size(212, 22);
+            this.createCommentaryPatchToolStripMenuItem.Text = "Create Commentary Patch";
+            this.createCommentaryPatchToolStripMenuItem.Click += new System.EventHandler(this.menuCreateCommentaryPatch_Click);
             // 
             // loadCommentaryPatchToolStripMenuItem
             // 
@@ -1657,7 +1657,7 @@ namespace SoundMaster
             this.textRootFolder.BackColor = System.Drawing.Color.White;
             this.textRootFolder.Name = "textRootFolder";
             this.textRootFolder.Size = new System.Drawing.Size(520, 25);
-            this.textRootFolder.TextChanged += new System.EventHandler(this.textAudioFolder_TextChanged);
+            this.textRootFolder.TextChanged += new System.EventHandler(this.textRootFolder_TextChanged);
             // 
             // buttonBrowse
             // 
@@ -1699,8 +1699,8 @@ namespace SoundMaster
             this.panelLeft.ResumeLayout(false);
             this.panelLeftTop.ResumeLayout(false);
             this.panelLeftTop.PerformLayout();
-            this.toolStripFIlter.ResumeLayout(false);
-            this.toolStripFIlter.PerformLayout();
+            this.toolStripFilter.ResumeLayout(false);
+            this.toolStripFilter.PerformLayout();
             this.toolStripLeft.ResumeLayout(false);
             this.toolStripLeft.PerformLayout();
             this.panelLeftBottom.ResumeLayout(false);

@@ -45,7 +45,7 @@ namespace SoundMaster
 			// after the header and the clip index, for example radix_Sample_3.wav for index 3.
 			if (listSound.SelectedIndices.Count == 0)
 			{ 
-				m_UserMessages.ShowMessage(1018);
+				m_UserMessages.ShowMessage(Messages.i_NoSoundSelected);
 				statusBar.Text = "No Sound Selected";
 				return;
 			}
@@ -138,7 +138,7 @@ namespace SoundMaster
 		{
 			if (listSound.SelectedIndices.Count == 0)
 			{ 
-				m_UserMessages.ShowMessage(1022);
+				m_UserMessages.ShowMessage(Messages.i_NoSongSelected);
 				statusBar.Text = "No Song Selected";
             return null;
 			}
@@ -175,9 +175,7 @@ namespace SoundMaster
 			File.Copy(m_LaunchDir + @"\" + wavName, m_ExportFolder + @"\" + wavName, true);
 			File.Delete(m_LaunchDir + @"\" + wavName);
 			
-			string fullName = m_ExportFolder + @"\" + wavName;
-			
-			return fullName;
+			return m_ExportFolder + @"\" + wavName;
 		}
 
 		/// <summary>
@@ -189,7 +187,7 @@ namespace SoundMaster
 		{
 			if (listSound.SelectedIndices.Count == 0)
 			{ 
-				m_UserMessages.ShowMessage(1018);
+				m_UserMessages.ShowMessage(Messages.i_NoSoundSelected);
 				statusBar.Text = "No Sound Selected";
 				return null;
 			}
@@ -253,7 +251,7 @@ namespace SoundMaster
 		{
          if (listSound.SelectedIndices.Count == 0)
 			{ 
-				m_UserMessages.ShowMessage(1018);
+				m_UserMessages.ShowMessage(Messages.i_NoSoundSelected);
 				statusBar.Text = "No Sound Selected";
 				return;
 			}
@@ -507,9 +505,9 @@ namespace SoundMaster
 
 			// The new file name is the header's name radix plus the target id padded by
 			// IntToPadString, so the id is encoded in the file name.
-			string m_TargetIdPadString = m_CommentaryHeader.IntToPadString(id);
+			string targetIdPadString = m_CommentaryHeader.IntToPadString(id);
 			
-			fileRadix = m_ExportFolder + @"\" + fileRadix + m_TargetIdPadString;
+			fileRadix = m_ExportFolder + @"\" + fileRadix + targetIdPadString;
 
 			string datFullName = fileRadix + ".dat";
 			string hdrFullName = fileRadix + ".hdr";
@@ -819,7 +817,7 @@ namespace SoundMaster
 
 			if (m_AudioBig == null)
 			{
-				m_UserMessages.ShowMessage(10020);
+				m_UserMessages.ShowMessage(Messages.e_FileNotValidBig);
 				statusBar.Text = "Failed while opening audio.big";
 				return;
 			}
@@ -903,7 +901,7 @@ namespace SoundMaster
 
 			if (m_AudioBig == null)
 			{
-				m_UserMessages.ShowMessage(10020);
+				m_UserMessages.ShowMessage(Messages.e_FileNotValidBig);
 				statusBar.Text = "Failed while opening audio.big";
 				return;
 			}
@@ -943,7 +941,7 @@ namespace SoundMaster
 		//		START SCREEN
 		//
 
-		private void textAudioFolder_TextChanged(object sender, System.EventArgs e)
+		private void textRootFolder_TextChanged(object sender, System.EventArgs e)
 		{
 			FifaEnvironment.RootDir = textRootFolder.Text;
 			// The audio archives are looked up under data\audio inside the chosen root folder.
@@ -1062,7 +1060,7 @@ namespace SoundMaster
 
 			int comboIndex = comboChantType.SelectedIndex;
 			// Chant type values are the combo index plus one.
-			EChantType id = (EChantType) (comboIndex + 1);
+			EChantType chantType = (EChantType) (comboIndex + 1);
 
 			switch (comboIndex)
 			{
@@ -1090,9 +1088,9 @@ namespace SoundMaster
 					break;
 			}
 			
-			if (m_ChantHeader.ChantType != id)
+			if (m_ChantHeader.ChantType != chantType)
 			{
-				m_ChantHeader.ChantType = id;
+				m_ChantHeader.ChantType = chantType;
 				
 				ListViewItem listViewItemWithCheck = m_ChantHeader.ConvertToListViewItem();
 
@@ -1142,7 +1140,7 @@ namespace SoundMaster
 			if (m_ChantHeader == null)	return;
 
 			IdObject anObject = null;
-			string nObject = "";
+			string regionName = "";
 			int id = 0;
 
 			int comboIndex = comboChantType.SelectedIndex;
@@ -1157,10 +1155,10 @@ namespace SoundMaster
 					break;
 
 				case 1 :
-					nObject = (string) comboIdentifier.SelectedItem;
+					regionName = (string) comboIdentifier.SelectedItem;
 					// Region chants are identified by name and looked up to an id, not taken from
 					// an object.
-					id = m_Regions.GetId(nObject);
+					id = m_Regions.GetId(regionName);
 					break;
 
 				case 2 :

@@ -67,7 +67,7 @@ namespace SoundMaster
 					listSound.Sorted                  = !enable;
 					toolStripLeft.Enabled             = enable;
 					toolStripRight.Enabled            = enable;
-					toolStripFIlter.Visible           = enable;
+					toolStripFilter.Visible           = enable;
 					stripButtonImportSpeech.Visible   = enable;
 					stripButtonExportSpeech.Visible   = enable;
 					stripButtonCloneTarget.Visible    = enable;
@@ -215,7 +215,7 @@ namespace SoundMaster
 			};
 			comboChantType.SelectedIndex = (int)(h.ChantType)-1;
 			int type = comboChantType.SelectedIndex;
-			string undefined = null;
+			string identifierName = null;
 			switch(type)
 			{
 				case 0: // team
@@ -228,7 +228,7 @@ namespace SoundMaster
 						h.Id = team.Id;
 					} 
 					comboIdentifier.SelectedItem = team;
-					undefined = comboIdentifier.SelectedItem.ToString();
+					identifierName = comboIdentifier.SelectedItem.ToString();
 					comboEvent.SelectedItem = h.Event.ToString();
 					break;
 				case 1: // region
@@ -238,20 +238,20 @@ namespace SoundMaster
 				case 2: // player
 					comboIdentifier.SelectedItem = FifaEnvironment.Players.SearchId(h.Id);
 					if (comboIdentifier.SelectedItem != null)
-						undefined = comboIdentifier.SelectedItem.ToString();
+						identifierName = comboIdentifier.SelectedItem.ToString();
 					else
-						undefined = "Undefined";
+						identifierName = "Undefined";
 					comboEvent.SelectedItem = h.Event.ToString();
 					break;
 				case 3: // league
 					comboIdentifier.SelectedItem = FifaEnvironment.Leagues.SearchId(h.Id);
-					undefined = comboIdentifier.SelectedItem.ToString();
+					identifierName = comboIdentifier.SelectedItem.ToString();
 					comboEvent.SelectedItem = h.Event.ToString();
 					break;	
 			}
 			// This is only reached when a player id was not found. Clearing the combo text keeps a
 			// stale name from showing.
-			if (undefined == "Undefined") comboIdentifier.Text = "";
+			if (identifierName == "Undefined") comboIdentifier.Text = "";
 		}
 
 		#endregion
@@ -315,14 +315,14 @@ namespace SoundMaster
 			string audioBigName = m_AudioFolder + "\\" + "audio.big";
 			if (!File.Exists(audioBigName))
 			{
-				m_UserMessages.ShowMessage(Messages.e_FileNotValiBig);
+				m_UserMessages.ShowMessage(Messages.e_FileNotValidBig);
 				statusBar.Text = "Failed while opening audio.big";
 				return false;
 			}
 			m_AudioBig = new FifaBigFile(audioBigName);
 			if (m_AudioBig == null)
 			{
-				m_UserMessages.ShowMessage(Messages.e_FileNotValiBig);
+				m_UserMessages.ShowMessage(Messages.e_FileNotValidBig);
 				statusBar.Text = "Failed while opening audio.big";
 				return false;
 			}
@@ -370,14 +370,14 @@ namespace SoundMaster
 			if (!File.Exists(audioBigName))
 			{
 				statusBar.Text = "Failed while opening audio.big";
-				m_UserMessages.ShowMessage(Messages.e_FileNotValiBig);
+				m_UserMessages.ShowMessage(Messages.e_FileNotValidBig);
 				return false;
 			}
 			m_AudioBig = new FifaBigFile(audioBigName);
 			if (m_AudioBig == null)
 			{
 				statusBar.Text = "Failed while opening audio.big";
-				m_UserMessages.ShowMessage(Messages.e_FileNotValiBig);
+				m_UserMessages.ShowMessage(Messages.e_FileNotValidBig);
 				return false;
 			}
 
@@ -838,13 +838,13 @@ namespace SoundMaster
 					if (!File.Exists(headerName))
 					{
 						string  message = "Cannot import. File " + Path.GetFileName(headerName) + " not found";
-						m_UserMessages.ShowMessage(5044, message);
+						m_UserMessages.ShowMessage(Messages.e_General, message);
 						continue;
 					}
 					else if (!File.Exists(datName))
 					{
 						string  message = "Cannot import. File " + Path.GetFileName(datName) + " not found";
-						m_UserMessages.ShowMessage(5044, message);
+						m_UserMessages.ShowMessage(Messages.e_General, message);
 						continue;
 					}
 

@@ -173,7 +173,7 @@ namespace SoundMaster
 		private System.Windows.Forms.ToolStripMenuItem createChantsPatchToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem loadChantsPatchToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem menuCommentaryPatch;
-		private System.Windows.Forms.ToolStripMenuItem creatCommentaryPatchToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem createCommentaryPatchToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem loadCommentaryPatchToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem menuChants;
 		private System.Windows.Forms.ToolStripMenuItem tempFolderToolStripMenuItem;
@@ -214,7 +214,7 @@ namespace SoundMaster
 		private System.Windows.Forms.ToolStripTextBox textRootFolder;
 		private System.Windows.Forms.ToolStripButton buttonBrowse;
 		private SpeechPatchDataSet speechPatchDataSet;
-		private System.Windows.Forms.ToolStrip toolStripFIlter;
+		private System.Windows.Forms.ToolStrip toolStripFilter;
 		private System.Windows.Forms.ToolStripLabel toolStripLabel1;
 		private System.Windows.Forms.ToolStripComboBox comboShow;
 		private System.Windows.Forms.ToolStripLabel toolStripLabel2;

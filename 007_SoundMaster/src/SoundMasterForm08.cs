@@ -45,7 +45,7 @@ namespace SoundMaster
       ImportSong();
     }
 
-    private void menuEditSonh_Click(object sender, System.EventArgs e)
+    private void menuEditSong_Click(object sender, System.EventArgs e)
     {
       EditSong();
     }
@@ -664,7 +664,7 @@ namespace SoundMaster
         return;
       listSpeech.Items.Clear();
       
-      foreach (CommentaryHeader item in (ArrayList)m_CommentaryHeaders)
+      foreach (CommentaryHeader item in m_CommentaryHeaders)
       {
         // With the type set to Undefined, speech for every kind of target passes this check.
         if (m_TargetType != ETargetType.Undefined && item.TargetType != m_TargetType)
