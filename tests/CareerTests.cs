@@ -7,7 +7,7 @@ using Record = FifaLibrary08.Record;
 namespace Tests
 {
 	/// <summary>
-	/// The career save (issue 9): opened after the game database as the career editor opens it,
+	/// The career save: opened after the game database as the career editor opens it,
 	/// edited, saved and opened again; then the rules under it.
 	/// </summary>
 	public class CareerTests : IDisposable

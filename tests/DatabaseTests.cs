@@ -13,7 +13,7 @@ using Record = FifaLibrary08.Record;
 namespace Tests
 {
 	/// <summary>
-	/// Issue 4: the game database and its object model, through FifaEnvironment as the programs
+	/// The game database and its object model, through FifaEnvironment as the programs
 	/// call it (the sample rows are listed in GameFolder.Database.cs), then the rules underneath.
 	/// </summary>
 	public class DatabaseTests : IDisposable

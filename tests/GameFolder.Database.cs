@@ -8,8 +8,9 @@ namespace Tests
 {
 	/// <summary>
 	/// The sample databases, written byte by byte in the layout DbFile reads (DbFile has no
-	/// "create"): data\cmn\fifa.db with the 79 tables TI.InitTIAsFIFA08 names (the 51 CTI ones
-	/// among them) and data\cmn\fe\eng.db with the "language" table. Every field is 4 bytes.
+	/// "create"): data\cmn\fifa.db with the 79 tables TI.InitTIAsFIFA08 names but
+	/// tournamentvictories, which nothing reads (the 51 CTI ones among them), and
+	/// data\cmn\fe\eng.db with the "language" table. Every field is 4 bytes.
 	/// Rows other tests rely on:
 	/// - countries 1 Northland (national team 100), 2 Southland; continent 1.
 	/// - league 1 "Northland Premier League" (country 1) with teams 1, 2, 3; tournament 1 (rtsg

@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// 006 (issue 10): each job through the editor pages that MainForm hosts, on the sample game
+	/// 006: each job through the editor pages that MainForm hosts, on the sample game
 	/// folder and career save; most end by saving, closing and opening the save again. Messages
 	/// are off (ShowMessage answers OK) but where a test answers them.
 	/// </summary>

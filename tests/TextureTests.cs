@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Issue 5: textures in zdata and in the GUI archives, per-object textures and 3D models, through
+	/// Textures in zdata and in the GUI archives, per-object textures and 3D models, through
 	/// FifaEnvironment and the objects' members as the programs call them; then the rules beneath.
 	/// </summary>
 	public class TextureTests : IDisposable
