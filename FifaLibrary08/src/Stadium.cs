@@ -618,13 +618,13 @@ namespace FifaLibrary08
         {
             // The stadium id range is taken from column 3 of the teams table descriptor, not from
             // the stadiums table.
-            Table table = FifaEnvironment.FifaDb.Table[TI.teams];
+            Table table = fifaDbFile.Table[TI.teams];
 
             //we use same range id as team
             int minId = table.TableDescriptor.MinValues[FI.teams_stadiumid];
             int maxId = table.TableDescriptor.MaxValues[FI.teams_stadiumid];
 
-            Table t = FifaEnvironment.FifaDb.Table[TI.stadiums];
+            Table t = fifaDbFile.Table[TI.stadiums];
             Load(t, minId, maxId);
         }
 
