@@ -177,6 +177,17 @@ namespace Tests
 			Assert.Null(FifaEnvironment.Kits.SearchId(23));
 			Assert.Equal(0, thirdKitRewards());
 			Assert.Same(away, FifaEnvironment.Kits.SearchId(21));
+
+			// A team with no kits gets a home kit, and the boxes show that team's kits.
+			Team east = (Team)FifaEnvironment.Teams.SearchId(3);
+			foreach (Kit kit in east.m_KitList.Cast<Kit>().ToArray())
+			{
+				east.m_KitList.RemoveId(kit);
+				FifaEnvironment.Kits.RemoveId(kit);
+			}
+			Ui.Answering(() => m_Form.pickUpControl.combo.SelectedItem = east, DialogResult.OK);
+			Assert.True(Get<CheckBox>("checkHomeKit").Checked);
+			Assert.False(Get<CheckBox>("checkAwayKit").Checked);
 		}
 
 		[Fact]

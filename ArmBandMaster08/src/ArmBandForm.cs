@@ -1466,9 +1466,9 @@ namespace ArmBandMaster08
 				else if(radioThirdKit.Checked)
 					kittype = 3;
 
+				m_CurrentKitList = team.m_KitList;
 				if(team.m_KitList.Count > 0)
 				{
-					m_CurrentKitList = team.m_KitList;
 					if(m_CurrentKitList.IsKitUsed(team.Id, kittype))
 						m_CurrentKit = m_CurrentKitList.GetKit(team.Id, kittype);
 					else
