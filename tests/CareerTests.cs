@@ -88,6 +88,8 @@ namespace Tests
 			CareerTeam rovers = Get<CareerTeam>(FifaEnvironment.Teams, 2), city = Get<CareerTeam>(FifaEnvironment.Teams, 3);
 			Assert.True(rovers.IsInCareer && !city.IsInCareer);
 			Assert.Equal(new[] { 71, 65 }, new[] { rovers.m_overallrating, city.m_overallrating });
+			CareerTeam united = Get<CareerTeam>(FifaEnvironment.Teams, 1);
+			Assert.Equal(new[] { 9, 7 }, new[] { united.m_updated_internationalprestige, united.m_updated_domesticprestige });
 			Assert.Equal(7, Get<Kit>(FifaEnvironment.Kits, Kit.KitId(1, 0)).m_jerseycolor1);
 			Assert.Equal(4, Get<Kit>(FifaEnvironment.Kits, Kit.KitId(2, 0)).m_jerseycolor1);
 			Assert.Equal("Career 4-4-2", Get<Formation>(FifaEnvironment.Formations, 11).ToString());

@@ -34,7 +34,7 @@ namespace FifaLibrary08
         public void FillFromCareerTeamPrestige(Record r)
         {
             m_updated_internationalprestige = r.IntField[0];
-            m_updated_domesticprestige = r.IntField[0];
+            m_updated_domesticprestige = r.IntField[1];
         }
     }
 

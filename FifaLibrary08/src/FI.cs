@@ -990,10 +990,10 @@ namespace FifaLibrary08
         #region career_team_prestige
         public const int career_team_prestige_teamid = 0;
         /// <summary>
-        /// Key and both prestige fields are 0, so each is in its own group.
+        /// The key is 0 in its own group; the two prestige fields are ints 0 and 1.
         /// </summary>
         public const int career_team_prestige_updated_internationalprestige = 0;
-        public const int career_team_prestige_updated_domesticprestige = 0;
+        public const int career_team_prestige_updated_domesticprestige = 1;
         #endregion career_team_prestige
 
         #region career_training

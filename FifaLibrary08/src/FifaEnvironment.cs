@@ -1788,9 +1788,7 @@ namespace FifaLibrary08
                                 s_RefereeList.Save(m_FifaDb);
                         if (s_LeagueList != null)
                                 s_LeagueList.Save(m_FifaDb, m_CareerFile);
-                        // This checks s_TeamList but saves s_CareerTeamList. After a non-career
-                        // load, s_CareerTeamList can be null while s_TeamList is set.
-                        if (s_TeamList != null)
+                        if (s_CareerTeamList != null)
                                 s_CareerTeamList.Save(m_FifaDb, m_CareerFile);
                         if (s_CareerPlayerList != null)
                                 s_CareerPlayerList.Save(m_FifaDb, m_CareerFile);
@@ -1968,15 +1966,10 @@ namespace FifaLibrary08
                                         if (s_ShoesList != null)
                                                 s_PlayerList.LinkShoes(s_ShoesList);
                                 }
-                                // The guard checks s_TeamList, but the body uses s_CareerTeamList.
-                                // A team list left over from a non-career load with no FifaTeam
-                                // flag here would pass the guard and leave s_CareerTeamList null.
-                                if (s_TeamList != null && s_PlayerList != null)
+                                if (s_CareerTeamList != null && s_CareerPlayerList != null)
                                 {
                                         // Career team-player links come from the career file's own
-                                        // table, not from the main database. The cast-free calls
-                                        // on s_CareerTeamList rely on the FifaTeam flag having
-                                        // been set in this same call.
+                                        // table, not from the main database.
                                         s_CareerTeamList.FillFromTeamplayerlinks(m_CareerFile.CareerTables[CTI.teamplayerlinks]);
                                         s_CareerTeamList.LinkPlayer(s_CareerPlayerList);
                                 }
