@@ -171,6 +171,14 @@ namespace Tests
 				SavedChants(m_Game.Audio).Cast<ChantHeader>().Select(Row));
 			Assert.Single(Click("menuChants_Click", DialogResult.No));
 			Assert.Equal("Anthem1 Player 7 Player_Celebration", Row((ChantHeader)m_Form.Chants[1]));
+
+			// A league chant of a league that the game lacks is shown with no identifier.
+			ChantHeader chantA = (ChantHeader)m_Form.Chants[0];
+			chantA.ChantType = EChantType.League;
+			chantA.Id = 99;
+			Chants.SelectedItems.Clear();
+			SelectChant("ChantA");
+			Assert.Equal("", Get<ComboBox>("comboIdentifier").Text);
 		}
 
 		[Fact]
@@ -506,6 +514,8 @@ namespace Tests
 			Get<TextBox>("textSongInfo1").Text = "Changed";
 			byte[] before = Audio("audio.big");
 			Assert.Single(Click("menuClose_Click", DialogResult.Cancel));
+			Assert.True(Get<bool>("m_OpenFileFlag"));
+			Assert.Single(Click("menuExit_Click", DialogResult.Cancel));
 			Assert.True(Get<bool>("m_OpenFileFlag"));
 			Assert.Single(Click("menuClose_Click", DialogResult.No));
 			Assert.False(Get<bool>("m_OpenFileFlag"));

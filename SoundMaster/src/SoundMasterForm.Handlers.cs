@@ -655,12 +655,11 @@ namespace SoundMaster
 		{
 			if (m_OpenFileFlag)
 			{
-				// The flag is cleared before asking, so if the user cancels, the file stays open
-				// in the UI but is treated as closed.
-				m_OpenFileFlag = false;
-
+				// The flag is cleared once the answer lets the program exit, so closing the window
+				// does not ask again; Cancel keeps the file open.
 				if (AskAndSave())
 				{
+					m_OpenFileFlag = false;
 					Application.Exit();
 				}
 			}

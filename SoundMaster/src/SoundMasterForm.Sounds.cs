@@ -245,12 +245,15 @@ namespace SoundMaster
 					break;
 				case 3: // league
 					comboIdentifier.SelectedItem = FifaEnvironment.Leagues.SearchId(h.Id);
-					identifierName = comboIdentifier.SelectedItem.ToString();
+					if (comboIdentifier.SelectedItem != null)
+						identifierName = comboIdentifier.SelectedItem.ToString();
+					else
+						identifierName = "Undefined";
 					comboEvent.SelectedItem = h.Event.ToString();
 					break;	
 			}
-			// This is only reached when a player id was not found. Clearing the combo text keeps a
-			// stale name from showing.
+			// This is only reached when a player or league id was not found. Clearing the combo
+			// text keeps a stale name from showing.
 			if (identifierName == "Undefined") comboIdentifier.Text = "";
 		}
 
